@@ -1,0 +1,53 @@
+using UnityEngine;
+using System;
+
+namespace RunawayDuffy
+{
+    public class NormalBlock : Block
+    {
+        private SpriteRenderer spriteRender;
+
+        public override void Land()
+        {
+            if (CostumeAssetLoader.Instance.Costume == CostumeCategory.Gold)
+            {
+                spriteRender.sprite = Sprites[1];
+                transform.Find("Foreground").gameObject.SetActive(false);
+                spriteRender.color = Color.white;
+            }
+            else if (CostumeAssetLoader.Instance.Costume == CostumeCategory.Mechanic)
+            {
+                spriteRender.sprite = Sprites[2];
+                transform.Find("Foreground").gameObject.SetActive(false);
+                spriteRender.color = Color.white;
+
+            }
+            else if (CostumeAssetLoader.Instance.Costume == CostumeCategory.TV || CostumeAssetLoader.Instance.Costume == CostumeCategory.Retro)
+            {
+                spriteRender.sprite = Sprites[3];
+                transform.Find("Foreground").gameObject.SetActive(false);
+                spriteRender.color = Color.white;
+
+            }
+        }
+
+        protected override void Awake()
+        {
+            spriteRender = GetComponent<SpriteRenderer>();
+            base.Awake();
+        }
+
+        protected override void SetupBlockData()
+        {
+            base.SetupBlockData();
+            SelectSprite();
+            Type = BlockCategory.Normal;
+
+        }
+
+        private void SelectSprite()
+        {
+            spriteRender.sprite = Sprites[0];
+        }
+    }
+}

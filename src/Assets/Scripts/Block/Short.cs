@@ -1,0 +1,63 @@
+using UnityEngine;
+
+namespace RunawayDuffy
+{
+    /* ShortBlock - ShortStageBlock 클래스
+       ================================================== */
+    public class ShortStageBlock : Block
+    {
+        private SpriteRenderer      spriteRender;
+        
+        // when applying layover effect
+        public override void Land ()
+        {
+            if( CostumeAssetLoader.Instance.Costume == CostumeCategory.Gold )
+                spriteRender.sprite = Sprites[1];   // gold
+            else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.Mechanic )
+                spriteRender.sprite = Sprites[2];   // mechanic
+            else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.TV || CostumeAssetLoader.Instance.Costume == CostumeCategory.Retro )
+                spriteRender.sprite = Sprites[3];   // TV
+        }
+
+        protected override void Awake ()
+        {
+            spriteRender = GetComponent<SpriteRenderer>();
+
+            base.Awake();
+        }
+
+        protected override void SetupBlockData ()
+        {
+            base.SetupBlockData();
+
+            SelectSprite();
+        }
+        
+        // Change the block height (y coordinate)
+        protected override void InitializeBlockPosition ()
+        {
+            base.InitializeBlockPosition();
+            
+            switch( Behavior )
+            {
+                case BehaviorCategory.Up:
+                case BehaviorCategory.UpDown:
+                    Transform.Translate(Vector3.down * Height);
+                    break;
+                case BehaviorCategory.Down:
+                case BehaviorCategory.DownUp:
+                    Transform.Translate(Vector3.up * Height);
+                    break;
+            }
+        }
+
+        private void SelectSprite() {
+            spriteRender.sprite = Sprites[0];
+        }
+
+        private void Start ()
+        {
+            Type = BlockCategory.Short;
+        }
+    }
+}

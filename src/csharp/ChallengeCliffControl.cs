@@ -1,0 +1,114 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace RunawayDuffy
+{
+    using SoldeTro;
+    using Spine.Unity;
+
+    public class ChallengeCliffControl : MonoBehaviour, ISelectorButton
+    {
+        int currentRecord;
+
+        Button gameStartButton;
+
+        [SerializeField]
+        GameObject record;
+
+        [SerializeField]
+        GameObject unlockStage;
+
+        [SerializeField]
+        SkeletonGraphic buttonSkeletonGraphic;
+
+        [SerializeField]
+        ParticleSystem enableParticleSystem;
+
+        [SerializeField]
+        ParticleSystem startParticleSystem;
+
+        [Header("Button On Off Materials")]
+        [SerializeField]
+        Material activeMaterial;
+
+        [SerializeField]
+        Material disableMaterial;
+
+        void Awake()
+        {
+            gameStartButton = GetComponent<Button>();
+            gameStartButton.onClick.AddListener(() =>
+            {
+                if(GetComponentInParent<GameSelector>().CurrentItem == 1)
+                {
+                    if(currentRecord >= 0)
+                    {
+                        startParticleSystem.Play();
+
+                        FXPlayer.Instance.Play(FXCategory.UICliff);
+                        StartCoroutine(Utility.DelayAction(1f, () => { LoadingPlayControl.CallPlayLoading(LoadingPlayControl.PlayType.Cliff); } ));
+                    }
+                    else
+                    {
+                        FXPlayer.Instance.Play(FXCategory.UIButtonUnLock);
+                    }
+                }
+                else
+                {
+                    GetComponentInParent<GameSelector>().ScrollTo(1);
+                }
+            });
+        }
+
+        void OnEnable()
+        {
+            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(1);
+            
+            if(currentRecord < 0)
+            {
+                record.SetActive(false);
+
+                buttonSkeletonGraphic.material = disableMaterial;
+                buttonSkeletonGraphic.timeScale = 0f;
+                
+                enableParticleSystem.gameObject.SetActive(false);
+            }
+            else
+            {
+                record.GetComponentInChildren<Text>().text = currentRecord.ToString();
+
+                buttonSkeletonGraphic.material = activeMaterial;
+                buttonSkeletonGraphic.timeScale = 1f;
+
+                unlockStage.SetActive(false);
+            }
+        }
+
+        public void SetEnable()
+        {
+            if(currentRecord >= 0)
+            {
+                buttonSkeletonGraphic.timeScale = 1f;
+                enableParticleSystem.gameObject.SetActive(true);
+                enableParticleSystem.Play();
+            }
+            else if(unlockStage.activeSelf)
+            {
+                unlockStage.GetComponent<Text>().color = Color.white;
+                unlockStage.GetComponentInChildren<Image>().color = Color.white;
+            }
+        }
+
+        public void SetDisable()
+        {
+            enableParticleSystem.gameObject.SetActive(false);
+            buttonSkeletonGraphic.timeScale = 0f;
+
+            if(unlockStage.activeSelf)
+            {
+                unlockStage.GetComponent<Text>().color = new Color(1f, 1f, 1f, 0.5f);
+                unlockStage.GetComponentInChildren<Image>().color = new Color(1f, 1f, 1f, 0.5f);
+            }
+        }
+    }
+}
