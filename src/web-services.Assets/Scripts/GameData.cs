@@ -5,6 +5,7 @@ namespace RunawayDuffy
 {
 	public class GameData
 	{
+		public enum OpeningStage { Gacha = 4, Present = 5 }	// 뽑기, 선물 튜토리얼이 열리는 스테이지
 		public int ProgressedStage
 		{
 			get { return PlayerPrefs.GetInt( "GameData.ProgressedStage", 1 ); }

@@ -51,7 +51,7 @@ namespace RunawayDuffy
             int scrollAmount = CurrentItem - story;
 
             if (scrollAmount > 0)
-                for (int i = 0; i < scrollAmount; ++i) AddInput();
+                for (int i = 0; i < scrollAmount; ++i) AddInput(false);
             else if (scrollAmount < 0)
                 for (int i = 0; i < Mathf.Abs(scrollAmount); ++i) AddInput(true);
         }

@@ -4,9 +4,9 @@ using UnityEngine;
 
 namespace SoldeTro
 {
-    public class Utility : MonoBehaviour
+    public static class Utility
     {
-        public static IEnumerator DelayAction(float delay, System.Action act)
+        public static IEnumerator DelayAction(this float delay, System.Action act)
         {
             yield return new WaitForSeconds(delay);
             if (act != null)

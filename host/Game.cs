@@ -1,0 +1,139 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace RunawayDuffy.Host
+{
+    /// <summary>
+    /// What Unity does for the game: the scene and resource loaders, the frame loop and the player's input.
+    /// Tests drive the same calls.
+    /// </summary>
+    public static class Game
+    {
+        /// <summary>Build index of the scene loaded last (-1: none).</summary>
+        public static int CurrentScene { get; private set; } = -1;
+
+        private static Action<string> output = Console.WriteLine;
+
+        /// <summary>Starts the game on a data folder, as a phone starts the app: scene 0 first.</summary>
+        public static void Boot(string dataFolder, Action<string> print)
+        {
+            output = print;
+            Engine.Reset();
+            Directory.CreateDirectory(dataFolder);
+            Application.SetDataPath(dataFolder);
+            PlayerPrefs.Reload();
+            Debug.Sink = output;
+            CurrentScene = -1;
+            UnityEngine.SceneManagement.SceneManager.Loader = Load;
+            Resources.Loader = Scenes.LoadResource;
+            UnityEngine.SceneManagement.SceneManager.LoadScene(0);
+            Engine.Frame();
+        }
+
+        private static void Load(int index)
+        {
+            if (!Scenes.Build(index))
+            {
+                output("[scene] no scene is loaded: scene " + index + " has not joined the start");
+                return;
+            }
+            CurrentScene = index;
+            output("[scene] " + Scenes.Name(index) + " (" + index + ")");
+        }
+
+        /// <summary>Runs one typed command; false on quit.</summary>
+        public static bool Command(string line)
+        {
+            string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
+            {
+                return true;
+            }
+            string arg = words.Length > 1 ? words[1] : "";
+            switch (words[0])
+            {
+                case "quit":
+                    return false;
+                case "wait":
+                    Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture));
+                    break;
+                case "click":
+                    Pointer(arg, PointerInput.Click);
+                    break;
+                case "press":
+                    Pointer(arg, PointerInput.Down);
+                    break;
+                case "release":
+                    Pointer(arg, PointerInput.Up);
+                    break;
+                case "drag":
+                    float dx = words.Length > 2 ? float.Parse(words[2], CultureInfo.InvariantCulture) : 0;
+                    Pointer(arg, go => PointerInput.Drag(go, dx));
+                    break;
+                case "key":
+                    Input.SetKeyDown((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
+                    Engine.Frame();
+                    break;
+                case "show":
+                    output(Show());
+                    break;
+                default:
+                    output("unknown command: " + words[0]);
+                    break;
+            }
+            return true;
+        }
+
+        private static void Pointer(string name, Func<GameObject, bool> send)
+        {
+            GameObject target = Find(name);
+            if (target == null || !send(target))
+            {
+                output("nothing to touch named " + name);
+            }
+            Engine.Frame();
+        }
+
+        /// <summary>The active object named NAME, or Parent/Child; buttons first.</summary>
+        public static GameObject Find(string name)
+        {
+            string[] path = name.Split('/');
+            return Object.FindObjectsOfType<Transform>()
+                .Where(t => t.gameObject.activeInHierarchy && Matches(t, path))
+                .OrderBy(t => t.GetComponent<Button>() != null && t.GetComponent<Button>().interactable ? 0 : 1)
+                .Select(t => t.gameObject).FirstOrDefault();
+        }
+
+        private static bool Matches(Transform t, string[] path)
+        {
+            for (int i = path.Length - 1; i >= 0; i--, t = t.parent)
+            {
+                if (t == null || t.name != path[i])
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>The scene, the texts on screen and the save data.</summary>
+        public static string Show()
+        {
+            StringBuilder text = new StringBuilder();
+            text.AppendLine("scene: " + (CurrentScene < 0 ? "none (no scene is loaded)" : Scenes.Name(CurrentScene)));
+            foreach (Text label in Object.FindObjectsOfType<Text>().Where(t => t.gameObject.activeInHierarchy && !string.IsNullOrEmpty(t.text)))
+            {
+                text.AppendLine("  " + label.name + ": " + label.text.Replace("\n", " "));
+            }
+            text.Append(Scenes.SaveData());
+            return text.ToString();
+        }
+    }
+}
