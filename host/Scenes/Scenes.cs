@@ -45,11 +45,23 @@ namespace RunawayDuffy.Host
         /// <summary>The save data as FileSystem prints it.</summary>
         public static string SaveData()
         {
-            return "";
+            FileSystem fileSystem = FileSystem.Instance;
+            return fileSystem == null ? "" : fileSystem.Print();
         }
 
         private static void RegisterAll()
         {
+            if (loaders.Count > 0)
+            {
+                return;
+            }
+            foreach (System.Reflection.MethodInfo method in typeof(Scenes).GetMethods(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+            {
+                foreach (SceneAttribute scene in method.GetCustomAttributes(typeof(SceneAttribute), false))
+                {
+                    Register(scene.Index, Enum.GetName(typeof(SoldeTro.SceneCategory), scene.Index), (Action)Delegate.CreateDelegate(typeof(Action), method));
+                }
+            }
         }
     }
 }

@@ -15,7 +15,6 @@ namespace DG.Tweening
 
     public delegate void TweenCallback();
 
-    public enum LoopType { Restart, Yoyo, Incremental }
     public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
     public enum PathType { Linear, CatmullRom }
     public enum PathMode { Ignore, Full3D, TopDown2D, Sidescroller2D }
@@ -156,11 +155,6 @@ namespace DG.Tweening
         {
             return TweenManager.Kill(target, complete);
         }
-
-        public static int KillAll(bool complete = false)
-        {
-            return TweenManager.Kill(null, complete);
-        }
     }
 
     // Runs the tweens in the engine's loop: scaled time, once a frame (Engine.Ticked); cleared on Engine.Resetting.
@@ -182,7 +176,13 @@ namespace DG.Tweening
             {
                 if (!t.active || t.sequenced) continue;
                 if (t.TargetGone) { t.active = false; continue; }
-                t.Goto(t.elapsed + deltaTime);
+                try { t.Goto(t.elapsed + deltaTime); }
+                catch (Exception e)
+                {
+                    // As DOTween's safe mode: a tween whose target fails is killed and the others go on.
+                    Debug.LogWarning("DOTween: a tween was killed after an error while setting its target: " + e.Message);
+                    t.active = false;
+                }
                 if (t.completed) t.active = false;
             }
             tweens.RemoveAll(t => !t.active || t.sequenced);
@@ -193,7 +193,7 @@ namespace DG.Tweening
             int count = 0;
             foreach (Tween t in tweens.ToArray())
             {
-                if (!t.active || t.sequenced || (target != null && !ReferenceEquals(t.target, target))) continue;
+                if (!t.active || t.sequenced || !ReferenceEquals(t.target, target)) continue;
                 t.Kill(complete);
                 count++;
             }

@@ -66,12 +66,6 @@ namespace Spine
             Queue(trackIndex).Clear();
         }
 
-        public void ClearTracks()
-        {
-            current.Clear();
-            queued.Clear();
-        }
-
         // Advances the tracks; a queued entry starts after its delay, or when the one before ends if delay <= 0.
         public void Update(float delta)
         {

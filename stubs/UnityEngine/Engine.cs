@@ -20,50 +20,44 @@ namespace UnityEngine
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<(MonoBehaviour owner, string method, double due)> invokes = new List<(MonoBehaviour, string, double)>();
         internal static readonly List<(Object target, double due)> destroys = new List<(Object, double)>();
-        internal static bool inFrame;
 
         /// <summary>Runs one frame.</summary>
         public static void Frame()
         {
-            inFrame = true;
-            try
+            Time.Advance();
+            Input.BeginFrame();
+            foreach (var b in behaviours.ToArray())
             {
-                Time.Advance();
-                Input.BeginFrame();
-                foreach (var b in behaviours.ToArray())
+                if (!b.started && b.enabledLive && b.enableFrame < Time.frameCount && !b.destroyed)
                 {
-                    if (!b.started && b.enabledLive && b.enableFrame < Time.frameCount && !b.destroyed)
-                    {
-                        b.started = true;
-                        b.Call(b.Hooks.Start);
-                    }
+                    b.started = true;
+                    b.Call(b.Hooks.Start);
                 }
-                if (Time.timeScale > 0f)
-                {
-                    ForStarted(b => b.Hooks.FixedUpdate);
-                    Guard(() => Physics2D.Simulate(Time.fixedDeltaTime));
-                }
-                ForStarted(b => b.Hooks.Update);
-                foreach (var c in coroutines.ToArray())
-                    c.Tick();
-                foreach (var inv in invokes.ToArray())
-                {
-                    if (inv.due > Time.timeD + 1e-6) continue;
-                    invokes.Remove(inv);
-                    if (inv.owner) inv.owner.CallByName(inv.method, null, false);
-                }
-                Guard(() => Ticked?.Invoke(Time.deltaTime, Time.unscaledDeltaTime));
-                ForStarted(b => b.Hooks.LateUpdate);
-                foreach (var d in destroys.ToArray())
-                {
-                    if (d.due > Time.timeD + 1e-6) continue;
-                    destroys.Remove(d);
-                    Object.DestroyNow(d.target);
-                }
-                SceneManagement.SceneManager.EndOfFrame();
-                Input.EndFrame();
             }
-            finally { inFrame = false; }
+            if (Time.timeScale > 0f)
+            {
+                ForStarted(b => b.Hooks.FixedUpdate);
+                Guard(() => Physics2D.Simulate(Time.fixedDeltaTime));
+            }
+            ForStarted(b => b.Hooks.Update);
+            foreach (var c in coroutines.ToArray())
+                c.Tick();
+            foreach (var inv in invokes.ToArray())
+            {
+                if (inv.due > Time.timeD + 1e-6) continue;
+                invokes.Remove(inv);
+                if (inv.owner) inv.owner.CallByName(inv.method, null, false);
+            }
+            Guard(() => Ticked?.Invoke(Time.deltaTime, Time.unscaledDeltaTime));
+            ForStarted(b => b.Hooks.LateUpdate);
+            foreach (var d in destroys.ToArray())
+            {
+                if (d.due > Time.timeD + 1e-6) continue;
+                destroys.Remove(d);
+                Object.DestroyNow(d.target);
+            }
+            SceneManagement.SceneManager.EndOfFrame();
+            Input.EndFrame();
         }
 
         /// <summary>Runs frames for the given simulated seconds.</summary>

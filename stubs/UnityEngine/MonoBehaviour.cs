@@ -18,7 +18,7 @@ namespace UnityEngine
         #region Lifecycle
         internal override void OnStateChanged()
         {
-            if (destroyed || gameObject == null) return;
+            if (destroyed || gameObject == null || SceneManagement.SceneManager.Loading) return;
             bool live = gameObject.Live;
             if (live && !awakened)
             {

@@ -149,8 +149,8 @@ namespace UnityEngine
                 foreach (var item in (IList)v) list.Add(CopyValue(item, map));
                 return list;
             }
-            // Serializable classes, and the stand-ins' own state objects, are copied; other objects are shared.
-            if (!(t.Assembly == stubs || t.IsDefined(typeof(SerializableAttribute), false)) || t.Namespace?.StartsWith("System") == true) return v;
+            // [Serializable] classes are copied (with their references redirected); other objects are shared.
+            if (!t.IsDefined(typeof(SerializableAttribute), false) || t.Namespace?.StartsWith("System") == true) return v;
             var copy = memberwise.Invoke(v, null);
             map[v] = copy;
             foreach (var f in AllFields(t)) f.SetValue(copy, CopyValue(f.GetValue(v), map));

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine.Events
 {
@@ -42,23 +43,10 @@ namespace UnityEngine.Events
     public class UnityEvent
     {
         public List<PersistentCall> persistentCalls = new List<PersistentCall>();
-        [NonSerialized] private Runtime listeners;
+        // Runtime listeners live outside the event, so that Instantiate, copying the event, copies none of them.
+        private static readonly ConditionalWeakTable<UnityEvent, List<UnityAction>> runtime = new ConditionalWeakTable<UnityEvent, List<UnityAction>>();
 
-        // Runtime listeners are not copied by Instantiate: a copy (whose holder has another owner) starts with none.
-        private class Runtime
-        {
-            public UnityEvent owner;
-            public readonly List<UnityAction> calls = new List<UnityAction>();
-        }
-
-        private List<UnityAction> Listeners
-        {
-            get
-            {
-                if (listeners == null || listeners.owner != this) listeners = new Runtime { owner = this };
-                return listeners.calls;
-            }
-        }
+        private List<UnityAction> Listeners { get { return runtime.GetValue(this, e => new List<UnityAction>()); } }
 
         public void AddListener(UnityAction call) { Listeners.Add(call); }
 
@@ -81,8 +69,6 @@ namespace UnityEngine.Events
             else
                 persistentCalls.Add(new PersistentCall { action = call });
         }
-
-        public int GetPersistentEventCount() { return persistentCalls.Count; }
 
         public void Invoke()
         {

@@ -9,6 +9,7 @@ namespace UnityEngine.SceneManagement
         /// <summary>Set by the host: builds scene N (by build index).</summary>
         public static Action<int> Loader;
 
+        internal static bool Loading;
         static int pending = -1;
         static AsyncOperation pendingOp;
 
@@ -33,7 +34,11 @@ namespace UnityEngine.SceneManagement
             pendingOp = null;
             foreach (var go in Engine.objects.ToArray())
                 if (!go.destroyed && go.transform.parentT == null && !go.keep && !go.isAsset) Object.DestroyNow(go);
-            Loader?.Invoke(index);
+            // Like Unity, a scene's objects all exist before the first Awake: the wake-up waits for the loader.
+            Loading = true;
+            try { Loader?.Invoke(index); }
+            finally { Loading = false; }
+            foreach (var b in Engine.behaviours.ToArray()) b.OnStateChanged();
             if (op != null) op.isDone = true;
         }
 

@@ -1,5 +1,4 @@
 using SoldeTro;
-using UnityEngine;
 using UnityEngine.UI;
 
 namespace RunawayDuffy
