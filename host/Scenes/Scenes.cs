@@ -39,7 +39,7 @@ namespace RunawayDuffy.Host
         /// <summary>The Resources folder: the costume prefabs by path.</summary>
         public static UnityEngine.Object LoadResource(string path)
         {
-            return null;
+            return CostumeResource(path);
         }
 
         /// <summary>The save data as FileSystem prints it.</summary>

@@ -27,7 +27,7 @@ namespace RunawayDuffy
         {
             if (prevScene != SceneCategory.Gacha && prevScene != SceneCategory.Gacha)
             {
-                previousScene = prevScene;
+                PreviousScene = prevScene;
             }
 
             SceneManager.Scene = SceneCategory.Gacha;

@@ -38,7 +38,7 @@ namespace RunawayDuffy
 
         public static void CallPresent(SceneCategory prevScene)
         {
-            previousScene = prevScene;
+            PreviousScene = prevScene;
             SoldeTro.SceneManager.Scene = SceneCategory.Present;
         }
 
