@@ -40,11 +40,11 @@ namespace RunawayDuffy.Host
             Transform root = canvas.transform;
             Set(canvas, "numberOfCoins", CostumeCoins(root).GetComponentInChildren<Text>());
             Set(canvas, "bottomPanelRectTransform", Ui("BottomPanel", root).GetComponent<RectTransform>());
-            Button("Back", root, canvas.OnClickButtonBack);
-            Button("TabCostume", root, canvas.OnClickButtonCostume);
-            Button("TabConstellation", root, canvas.OnClickButtonCostumeConstellation);
-            Button("TabHalloween", root, canvas.OnClickButtonCostumeHalloween);
-            Button("TabFrozen", root, canvas.OnClickButtonCostumeFrozen);
+            CostumeButton("Back", root, canvas.OnClickButtonBack);
+            CostumeButton("TabCostume", root, canvas.OnClickButtonCostume);
+            CostumeButton("TabConstellation", root, canvas.OnClickButtonCostumeConstellation);
+            CostumeButton("TabHalloween", root, canvas.OnClickButtonCostumeHalloween);
+            CostumeButton("TabFrozen", root, canvas.OnClickButtonCostumeFrozen);
 
             GameObject selectorObject = Ui("CostumeSelector", root);
             GameObject jumpEffect = Prefab("JumpEffect");
@@ -63,20 +63,21 @@ namespace RunawayDuffy.Host
             Button buy = Button("Buy", root);
             Label("Price", buy.transform);
             Add<Image>(Ui("Icon", buy.transform));
+            GameObject wear = CostumeButton("Wear", root, null), purchase = CostumeButton("Purchase", root, null), locked = CostumeButton("Lock", root, null);
             CostumeSelector selector = Add<CostumeSelector>(selectorObject,
                 ("costumeFrom", from), ("costumeTo", to),
                 ("costumeCounter", Label("Counter", root)),
                 ("slideSound", CostumeSound("SlideSound")),
                 ("costumeMaterials", new[] { new Material(), new Material(), new Material() }),
                 ("blockMaterials", new[] { new Material(), new Material() }),
-                ("buyButton", buy.gameObject),
+                ("playButton", wear), ("buyButton", buy.gameObject), ("purchaseButton", purchase), ("lockButton", locked),
                 ("cannotWinPrizeText", CostumeText("CannotWinPrize", root, "TitleLobby_String_01")),
                 ("itemInformationText", CostumeText("ItemInformation", root, null)),
                 ("itemDescImages", new[] { CostumeImage("DescTV", root), CostumeImage("DescMechanic", root), CostumeImage("DescGold", root) }));
             buy.onClick.AddListener(selector.OnClickButtonBuy);
-            Set(selector, "playButton", CostumeButton("Wear", root, "Wear", selector.OnClickButtonPlay));
-            Set(selector, "purchaseButton", CostumeButton("Purchase", root, "In-app purchase", selector.OnClickButtonPurchase));
-            Set(selector, "lockButton", CostumeButton("Lock", root, "Locked", selector.OnClickButtonLock));
+            wear.GetComponent<Button>().onClick.AddListener(selector.OnClickButtonPlay);
+            purchase.GetComponent<Button>().onClick.AddListener(selector.OnClickButtonPurchase);
+            locked.GetComponent<Button>().onClick.AddListener(selector.OnClickButtonLock);
 
             GachaButtonAction gacha = Add<GachaButtonAction>(CostumeAction(Button("GachaButton", root).gameObject), ("activeMaterials", new Material()), ("disableMaterials", new Material()));
             Add<PresentButtonAction>(CostumeAction(Button("PresentButton", root).gameObject), ("activeMaterials", new Material()), ("disableMaterials", new Material()));
@@ -92,7 +93,7 @@ namespace RunawayDuffy.Host
             Transform root = control.transform;
             GameObject coins = CostumeCoins(root);
             Set(control, "coinPanel", coins);
-            Set(control, "returnButton", Button("Back", root, control.OnClickButtonBack).gameObject);
+            Set(control, "returnButton", CostumeButton("Back", root, control.OnClickButtonBack));
             Set(control, "eggBalls", CostumeEggs(root));
 
             GameObject selectorObject = Ui("GachaSelector", root);
@@ -100,7 +101,7 @@ namespace RunawayDuffy.Host
             foreach (GachaMachineType type in new[] { GachaMachineType.Default, GachaMachineType.Halloween, GachaMachineType.Winter })
             {
                 GameObject machine = Button(type + "Machine", selectorObject.transform).gameObject;
-                Label("Price", machine.transform);
+                Label(type + "Price", machine.transform);
                 Add<SkeletonGraphic>(Ui("Machine", machine.transform));
                 if (type == GachaMachineType.Default) Add<GachaDefaultProcessor>(machine);
                 else if (type == GachaMachineType.Halloween) Add<GachaHalloweenProcessor>(machine);
@@ -133,10 +134,10 @@ namespace RunawayDuffy.Host
             Set(control, "costumeName", CostumeText("CostumeName", root, null, false));
             Set(control, "costumeStar", star);
             Set(control, "newTag", Label("New", root, "NEW", false).gameObject);
-            Set(control, "playButton", Button("Wear", root, control.OnSelectCostume, false).gameObject);
-            Set(control, "returnButton", Button("Back", root, control.OnExitIncubation, false).gameObject);
-            Set(control, "gachaButton", Button("Gacha", root, control.OnClickButtonGachaMachine, false).gameObject);
-            Set(control, "shareButton", Button("Share", root, null, false).gameObject);
+            Set(control, "playButton", CostumeButton("Wear", root, control.OnSelectCostume, false));
+            Set(control, "returnButton", CostumeButton("Back", root, control.OnExitIncubation, false));
+            Set(control, "gachaButton", CostumeButton("Gacha", root, control.OnClickButtonGachaMachine, false));
+            Set(control, "shareButton", CostumeButton("Share", root, null, false));
             Set(control, "coinPanel", coins);
             Set(control, "starPanel", starPanel);
             Set(control, "flyingStar", flyingStar);
@@ -156,9 +157,9 @@ namespace RunawayDuffy.Host
                 ("getCoinPanel", getCoin.GetComponent<RectTransform>()),
                 ("coinPanel", coins),
                 ("waitingMessage", CostumeText("WaitingMessage", root, "Present_Message", false)));
-            Button("Present", root, canvas.OnPlayPresent);
-            Set(canvas, "returnButton", Button("Back", root, canvas.OnReturnPreviousScene, false).gameObject);
-            Set(canvas, "gachaButton", Button("Gacha", root, canvas.OnClickButtonGacha, false).gameObject);
+            CostumeButton("Present", root, canvas.OnPlayPresent);
+            Set(canvas, "returnButton", CostumeButton("Back", root, canvas.OnReturnPreviousScene, false));
+            Set(canvas, "gachaButton", CostumeButton("Gacha", root, canvas.OnClickButtonGacha, false));
         }
 
         /// <summary>A coin panel showing the save's coins in its child Text (CountCoins parses it).</summary>
@@ -191,10 +192,11 @@ namespace RunawayDuffy.Host
             return go;
         }
 
-        private static GameObject CostumeButton(string name, Transform parent, string text, UnityEngine.Events.UnityAction onClick)
+        /// <summary>A button with its name as its label, so that `show` lists it.</summary>
+        private static GameObject CostumeButton(string name, Transform parent, UnityEngine.Events.UnityAction onClick, bool active = true)
         {
-            Button button = Button(name, parent, onClick);
-            Label(name + "Label", button.transform, text);
+            Button button = Button(name, parent, onClick, active);
+            Label(name + "Label", button.transform, name);
             return button.gameObject;
         }
 
@@ -208,8 +210,9 @@ namespace RunawayDuffy.Host
         /// <summary>A ButtonAction's children: the remaining-time Text and the SkeletonGraphic it animates.</summary>
         private static GameObject CostumeAction(GameObject button)
         {
-            Label("RemainingTime", button.transform);
+            Label(button.name + "Time", button.transform);
             Add<SkeletonGraphic>(Ui("Graphic", button.transform));
+            Label(button.name + "Label", button.transform, button.name);
             return button;
         }
 

@@ -182,7 +182,7 @@ namespace RunawayDuffy.Host
             Button button = Button(name, selector);
             GameObject record = Ui("RecordPanel", button.transform);
             Label("Record", record.transform);
-            Text unlock = Label("UnlockStage", button.transform, "Stage " + unlockStage);
+            Text unlock = Label(name + "Unlock", button.transform, "Stage " + unlockStage);
             Add<Image>(Ui("Lock", unlock.transform));
             Add<SkeletonGraphic>(Ui("Skeleton", button.transform));
             Add<T>(button.gameObject, ("record", record), ("unlockStage", unlock.gameObject), ("buttonSkeletonGraphic", button.GetComponentInChildren<SkeletonGraphic>()),

@@ -25,7 +25,7 @@ namespace RunawayDuffy.Host
             Transform s0 = players[0].transform, s1 = players[1].transform, s2 = players[2].transform, s3 = players[3].transform;
             Transform s4 = players[4].transform, s5 = players[5].transform, s6 = players[6].transform, s7 = players[7].transform;
             Scenario<Scenario00>(s0, 2, 4, ("duffy", Actor<ActorDuffy>(s0)), ("mother", Actor<ActorMother>(s0)));
-            Scenario<Scenario01>(s1, 2, 1, ("duffy", Actor<ActorDuffy>(s1)), ("mother", Actor<ActorMother>(s1)));
+            Scenario<Scenario01>(s1, 3, 1, ("duffy", Actor<ActorDuffy>(s1)), ("mother", Actor<ActorMother>(s1)));
             Scenario<Scenario02>(s2, 4, 3, ("duffy", Actor<ActorDuffy>(s2)), ("squirrel", Actor<ActorSquirrel>(s2)));
             Scenario<Scenario03>(s3, 3, 5, ("duffy", Actor<ActorDuffy>(s3)), ("squirrel", Actor<ActorSquirrel>(s3)), ("mother", Actor<ActorMother>(s3)));
             Scenario<Scenario04>(s4, 2, 1, ("duffy", Actor<ActorDuffy>(s4)), ("dog", Actor<ActorDog>(s4)));
@@ -47,6 +47,7 @@ namespace RunawayDuffy.Host
             Set(control, "storyPlayers", players);
             Button pass = (Button)Get(control, "passButton");
             pass.name = "Pass";
+            Label("Name", pass.transform, "Pass");
             pass.onClick.AddListener(control.OnClickButtonPass);
         }
 

@@ -37,7 +37,9 @@ namespace UnityEngine
 
         public static void DeleteAll() { Values.Clear(); Save(); }
 
-        public static void Save() => File.WriteAllText(FilePath, JsonSerializer.Serialize(Values, new JsonSerializerOptions { WriteIndented = true }));
+        static readonly JsonSerializerOptions options = new JsonSerializerOptions { WriteIndented = true };
+
+        public static void Save() => File.WriteAllText(FilePath, JsonSerializer.Serialize(Values, options));
 
         /// <summary>Forgets what is in memory; the next read loads the file again.</summary>
         public static void Reload() => values = null;

@@ -228,7 +228,7 @@ namespace RunawayDuffy.Tests
             game.Do("click Back");
             Assert.True(game.RunUntil(SceneCategory.Costume, 3f));
             game.Do("wait 1.5");
-            Assert.StartsWith("05:59:5", TextOf("RemainingTime"));
+            Assert.StartsWith("05:59:5", TextOf("PresentButtonTime"));
             int coins = Session.Save.Coin;
             game.Do("click PresentButton", "wait 2");
             Assert.Equal(SceneCategory.Costume, game.Scene);

@@ -39,11 +39,11 @@ namespace SoldeTro
 		private Action completeToUpdate = null;						 // 클라우드 데이터 로드가 완료될때 발동되는 콜백 이벤트
 		private Action completeToCommit = null;						 // 클라우드 데이터 세이브가 완료될때 발동되는 콜백 이벤트
 		private Action updateFileSystem = null;						 // 파일 시스템 업데이트
-		public Action OnStartToUpdate { set { if (startToUpdate == null) startToUpdate = value; } }
-		public Action OnStartToCommit { set { if (startToCommit == null) startToCommit = value; } }
-		public Action OnCompleteToCreateNewData { set { if (completeToCreateNewData == null) completeToCreateNewData = value; } }
-		public Action OnCompleteToUpdate { set { if (completeToUpdate == null) completeToUpdate = value; } }
-		public Action OnCompleteToCommit { set { if (completeToCommit == null) completeToCommit = value; } }
+		public Action OnStartToUpdate { set { startToUpdate = value; } }
+		public Action OnStartToCommit { set { startToCommit = value; } }
+		public Action OnCompleteToCreateNewData { set { completeToCreateNewData = value; } }
+		public Action OnCompleteToUpdate { set { completeToUpdate = value; } }
+		public Action OnCompleteToCommit { set { completeToCommit = value; } }
 		public Action OnUpdateFileSystem { set { if (updateFileSystem == null) updateFileSystem = value; } }
 		/// <summary>
 		/// 인증중인지 여부

@@ -33,14 +33,14 @@ namespace RunawayDuffy {
           case ChallengeType.BirdForest:
             if (SoldeTro.Singleton<PlayService>.Instance.Authenticated) {
               leaderBoardButtons[i].GetComponent<Button>().onClick.AddListener(() => {
-                SoldeTro.Singleton<PlayService>.Instance.OpenLeaderboard("YOUR_BIRD_FOREST_LEADERBOARD_ID");
+                SoldeTro.Singleton<PlayService>.Instance.OpenLeaderboard("LEADERBOARD_ID_BIRD");
               });
             }
             break;
           case ChallengeType.Cliff:
             if (SoldeTro.Singleton<PlayService>.Instance.Authenticated) {
               leaderBoardButtons[i].GetComponent<Button>().onClick.AddListener(() => {
-                SoldeTro.Singleton<PlayService>.Instance.OpenLeaderboard("YOUR_CLIFF_LEADERBOARD_ID");
+                SoldeTro.Singleton<PlayService>.Instance.OpenLeaderboard("LEADERBOARD_ID_CLIFF");
               });
             }
             break;
@@ -52,7 +52,7 @@ namespace RunawayDuffy {
     void Start() {
       if (SoldeTro.Singleton<PlayService>.Instance.Authenticated) {
         log.text = SoldeTro.Singleton<PlayService>.Instance.UserID + "\n";        
-        log.text += SoldeTro.Singleton<PlayService>.Instance.LoadTopUserData("YOUR_BIRD_FOREST_LEADERBOARD_ID");
+        log.text += SoldeTro.Singleton<PlayService>.Instance.LoadTopUserData("LEADERBOARD_ID_BIRD");
         UpdateChallengeType();
       } else {
         gameObject.SetActive(false);

@@ -684,7 +684,7 @@ namespace RunawayDuffy
 
             // 리더보드에 기록 갱신
 
-            Singleton<PlayService>.Instance.PostScore(FileSystem.FileData.Star, "YOUR_LEADERBOARD_ID");
+            Singleton<PlayService>.Instance.PostScore(FileSystem.FileData.Star, "LEADERBOARD_ID_STAR");
             #endregion
 
             #region 퀘스트 언락

@@ -200,28 +200,28 @@ namespace RunawayDuffy
         /// </summary>
         public void OnClickButtonLeaderboardStar() 
         { 
-            StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UIButtonClick),() => { Singleton<PlayService>.Instance.OpenLeaderboard("YOUR_STORY_LEADERBOARD_ID"); })); 
+            StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UIButtonClick),() => { Singleton<PlayService>.Instance.OpenLeaderboard("LEADERBOARD_ID_STAR"); })); 
         }
         /// <summary>
         /// マウンテンリーダーボードを開く
         /// </summary>
         public void OnClickButtonLeaderboardMountain()
         {
-            StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UIButtonClick), () => { Singleton<PlayService>.Instance.OpenLeaderboard("YOUR_MOUNTAIN_LEADERBOARD_ID"); }));
+            StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UIButtonClick), () => { Singleton<PlayService>.Instance.OpenLeaderboard("LEADERBOARD_ID_MOUNTAIN"); }));
         }
         /// <summary>
         /// クリフリーダーボードを開く
         /// </summary>
         public void OnClickButtonLeaderboardCliff()
         {
-            StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UIButtonClick), () => { Singleton<PlayService>.Instance.OpenLeaderboard("YOUR_CLIFF_LEADERBOARD_ID"); }));
+            StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UIButtonClick), () => { Singleton<PlayService>.Instance.OpenLeaderboard("LEADERBOARD_ID_CLIFF"); }));
         }
         /// <summary>
         /// バードフォレストリーダーボードを開く
         /// </summary>
         public void OnClickButtonLeaderboardBirdForest()
         {
-            StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UIButtonClick), () => { Singleton<PlayService>.Instance.OpenLeaderboard("YOUR_BIRDFOREST_LEADERBOARD_ID"); }));
+            StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UIButtonClick), () => { Singleton<PlayService>.Instance.OpenLeaderboard("LEADERBOARD_ID_BIRD"); }));
         }
         private void Start()
         {
@@ -338,6 +338,7 @@ namespace RunawayDuffy
                     LocalFileSystem<FileSystem, GameData>.FileData.TutorialGacha = true;
                     LocalFileSystem<FileSystem, GameData>.FileData.TutorialPresent = true;
                     LocalFileSystem<FileSystem, GameData>.FileData.TutorialRewardAds = true;
+                    unityAdButton.SetActive(true);
                     return messageCategory;
                 }
             }

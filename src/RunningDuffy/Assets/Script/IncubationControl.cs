@@ -9,7 +9,7 @@ namespace RunawayDuffy
     public class IncubationControl : SceneControl<IncubationControl>
     {
         private const float OneStarCountingDuration = 0.1f;
-        private const string StarLeaderboardId = "LEADERBOARD_ID_PLACEHOLDER";
+        private const string StarLeaderboardId = "LEADERBOARD_ID_STAR";
         private static CostumeCategory costumeType;
         private static bool costumeNew;
 
