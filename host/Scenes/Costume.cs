@@ -79,9 +79,9 @@ namespace RunawayDuffy.Host
             purchase.GetComponent<Button>().onClick.AddListener(selector.OnClickButtonPurchase);
             locked.GetComponent<Button>().onClick.AddListener(selector.OnClickButtonLock);
 
-            GachaButtonAction gacha = Add<GachaButtonAction>(CostumeAction(Button("GachaButton", root).gameObject), ("activeMaterials", new Material()), ("disableMaterials", new Material()));
-            Add<PresentButtonAction>(CostumeAction(Button("PresentButton", root).gameObject), ("activeMaterials", new Material()), ("disableMaterials", new Material()));
-            Add<UnityAdButton>(CostumeAction(Button("TVButton", root).gameObject), ("gachaButtonAction", gacha), ("activeMaterials", new Material()), ("disableMaterials", new Material()));
+            GachaButtonAction gacha = Add<GachaButtonAction>(CostumeAction(Button("GachaButton", root).gameObject));
+            Add<PresentButtonAction>(CostumeAction(Button("PresentButton", root).gameObject));
+            Add<UnityAdButton>(CostumeAction(Button("TVButton", root).gameObject), ("gachaButtonAction", gacha));
             Add<CoinRainControl>(Obj("CoinRain", root));
         }
 
@@ -106,7 +106,7 @@ namespace RunawayDuffy.Host
                 if (type == GachaMachineType.Default) Add<GachaDefaultProcessor>(machine);
                 else if (type == GachaMachineType.Halloween) Add<GachaHalloweenProcessor>(machine);
                 else Add<GachaWinterProcessor>(machine);
-                Add<GachaMachineButton>(machine, ("gachaMachineType", type), ("coinPanel", coins), ("activeMaterial", new Material()), ("disableMaterial", new Material()));
+                Add<GachaMachineButton>(machine, ("gachaMachineType", type), ("coinPanel", coins));
                 machines.Add(machine);
             }
             Add<GachaSelector>(selectorObject, ("machineButtons", machines));
@@ -119,7 +119,7 @@ namespace RunawayDuffy.Host
             IncubationControl control = Control<IncubationControl>();
             Transform root = control.transform;
             GameObject costume = Ui("Costume", root);
-            Add<CostumeLoader>(costume, ("activeMaterial", new Material()));
+            Add<CostumeLoader>(costume);
             GameObject star = Ui("CostumeStar", root);
             Label("Stars", star.transform);
             GameObject starPanel = Ui("StarPanel", root, false);

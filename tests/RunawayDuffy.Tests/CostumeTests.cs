@@ -60,7 +60,7 @@ namespace RunawayDuffy.Tests
         }
 
         [Fact]
-        public void TheListOpensOnTheWornCostumesSceneAndShowsLockState()
+        public void TheListOpensOnTheWornCostumesSceneShowsLockStateAndGoesBackToTheLobby()
         {
             Session game = Costumes(0, null, CostumeCategory.MummyRed);
             Assert.True(game.RunUntil(SceneCategory.CostumeHalloween, 5f));
@@ -73,6 +73,8 @@ namespace RunawayDuffy.Tests
             Assert.NotNull(Game.Find("Lock"));
             Assert.Null(Game.Find("Buy"));
             Assert.Contains("Name: ???", Game.Show());
+            game.Do("click Back", "wait 0.5");
+            Assert.Equal(SceneCategory.Lobby, SoldeTro.SceneManager.Scene);
             NoExceptions(game);
         }
         #endregion
