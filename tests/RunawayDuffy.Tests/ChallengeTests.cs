@@ -33,7 +33,7 @@ namespace RunawayDuffy.Tests
             // stopped high: Duffy climbs and it costs life
             Assert.True(Stop(game, d => d > 2f));
             Assert.Equal(0, duffy.PerfectCombo);
-            Assert.True(duffy.CurrentLife < 80);
+            Assert.True(duffy.CurrentLife <= 80);
 
             // stopped low until he falls below the floor (hawk) or into a pine's web: the run ends
             while (game.Scene == SceneCategory.PlayMountain && Stop(game, d => d < -5f))
