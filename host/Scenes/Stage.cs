@@ -84,19 +84,21 @@ namespace RunawayDuffy.Host
             Add<PlayStagePanelControl>(hud, ("resurrectPanel", resurrect), ("stageNumber", Label("StageNumber", hud.transform)),
                 ("timeCount", Label("Time", hud.transform)), ("lifeValue", Label("Life", hud.transform)));
 
-            PausePanelControl pause = Add<PausePanelControl>(Ui("PauseControl", canvas));
+            PausePanelControl pause = Ui("PauseControl", canvas).AddComponent<PausePanelControl>();
             GameObject pausePanel = Ui("PausePanel", pause.transform);
             Button("Resume", pausePanel.transform, pause.OnClickButtonResume);
             Set(pause, "pauseButton", Button("Pause", pause.transform, pause.OnClickButtonPause).gameObject);
             Set(pause, "pauseStatePanel", pausePanel);
             Set(pause, "background", Ui("PauseBackground", pause.transform, false));
+            Blanks(pause);
 
             // tutorial: modal messages with a resume button (time stops meanwhile), hint blocks
-            TutorialPanelControl tutorial = Add<TutorialPanelControl>(Ui("Tutorial", canvas));
+            TutorialPanelControl tutorial = Ui("Tutorial", canvas).AddComponent<TutorialPanelControl>();
             string[] tips = { "TUTORIAL_Tap", "TUTORIAL_StopBlock", "TUTORIAL_CannotFly", "TUTORIAL_Recovery", "TUTORIAL_Predator", "TUTORIAL_Predator" };
             Set(tutorial, "messages", Array.ConvertAll(tips, key => Say("TutorialMessage", tutorial.transform, key, false).gameObject));
             Set(tutorial, "backGroundPanel", Ui("TutorialBackground", tutorial.transform, false));
             Set(tutorial, "resumeButton", Button("TutorialResume", tutorial.transform, tutorial.OnResumePlay, false).gameObject);
+            Blanks(tutorial);
             GameObject hints = Obj("TutorialBlocks");
             Add<TutorialBlockControl>(hints, ("tutorialBlocks", new[] { Obj("Hint1", hints.transform, false), Obj("Hint2", hints.transform, false), Obj("Hint3", hints.transform, false) }));
         }
@@ -163,6 +165,13 @@ namespace RunawayDuffy.Host
             Add<GachaButtonAction>(gacha, ("activeMaterials", new Material()), ("disableMaterials", new Material()));
             Add<UnityAdButton>(tv, ("gachaButtonAction", gacha.GetComponent<GachaButtonAction>()), ("activeMaterials", new Material()), ("disableMaterials", new Material()));
             Set(result, "unityAdButton", tv);
+
+            // the leaderboard buttons
+            GameObject boards = Ui("Leaderboards", root);
+            Button("LeaderboardStar", boards.transform, result.OnClickButtonLeaderboardStar);
+            Button("LeaderboardMountain", boards.transform, result.OnClickButtonLeaderboardMountain);
+            Button("LeaderboardCliff", boards.transform, result.OnClickButtonLeaderboardCliff);
+            Button("LeaderboardBird", boards.transform, result.OnClickButtonLeaderboardBirdForest);
         }
 
         #region Play parts
