@@ -130,7 +130,8 @@ namespace RunawayDuffy.Host
             text.AppendLine("scene: " + (CurrentScene < 0 ? "none (no scene is loaded)" : Scenes.Name(CurrentScene)));
             foreach (Text label in Object.FindObjectsOfType<Text>().Where(t => t.gameObject.activeInHierarchy && !string.IsNullOrEmpty(t.text)))
             {
-                text.AppendLine("  " + label.name + ": " + label.text.Replace("\n", " "));
+                string parent = label.transform.parent != null ? label.transform.parent.name + "/" : "";
+                text.AppendLine("  " + parent + label.name + ": " + label.text.Replace("\n", " "));
             }
             text.Append(Scenes.SaveData());
             return text.ToString();
