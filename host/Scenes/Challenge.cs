@@ -52,25 +52,7 @@ namespace RunawayDuffy.Host
             }
             Add<BlockGenerator>(Obj("BlockGenerator"), ("challengeType", type), ("blocks", blocks));
 
-            // Duffy: the costume loader (a child) starts before the controller that reads it
-            GameObject duffy = Obj("Duffy");
-            duffy.tag = "Player";
-            Add<Rigidbody2D>(duffy).isKinematic = true;
-            CircleCollider2D body = Add<CircleCollider2D>(duffy);
-            body.radius = 0.3f;
-            body.offset = new Vector2(0, 0.3f);
-            Add<CostumeAssetLoader>(Obj("Costume", duffy.transform));
-            ConfusionPlayer confusion = Add<ConfusionPlayer>(Obj("Confusion", duffy.transform));
-            GameObject touchScreen = Ui("TouchScreen", canvas, false);
-            Add<Image>(touchScreen);
-            Add<PlayerInput>(touchScreen);
-            Add<DuffyController>(duffy, ("playTouchScreen", touchScreen), ("confusionPlayer", confusion),
-                ("perfectTransform", Effect("Perfect", duffy.transform, typeof(AudioSource)).transform),
-                ("recoveryTransform", Effect("Recovery", duffy.transform).transform),
-                ("fullRecoveryTransform", Effect("FullRecovery", duffy.transform).transform),
-                ("resurrectionLight", Effect("ResurrectionLight", duffy.transform)), ("restartEffect", Effect("RestartEffect", duffy.transform)),
-                ("coinParticleSystem", Effect("Coins", duffy.transform).GetComponent<ParticleSystem>()),
-                ("comboGood", Combo("Good", canvas)), ("comboNice", Combo("Nice", canvas)), ("comboExcellent", Combo("Excellent", canvas)));
+            Duffy<DuffyController, PlayerInput>(canvas);
 
             Add<EnemyController>(Obj("Hawk"));
             Add<ObstacleGenerator>(Obj("ObstacleGenerator"), ("obstaclePrefabs", Enum.GetValues(typeof(ObstacleCategory)).Cast<ObstacleCategory>()

@@ -43,24 +43,7 @@ namespace RunawayDuffy.Host
                 name => StageBlockPrefab((BlockCategory)Enum.Parse(typeof(BlockCategory), name)))));
             Add<GoalController>(Obj("Goal"), ("goalPrefabs", new[] { Goal("Goal0"), Goal("Goal1"), Goal("Goal2"), Goal("Goal3") }));
 
-            // Duffy: the costume loader (a child) starts before the controller that reads it
-            GameObject duffy = Obj("Duffy");
-            duffy.tag = "Player";
-            Add<Rigidbody2D>(duffy).isKinematic = true;
-            CircleCollider2D body = Add<CircleCollider2D>(duffy);
-            body.radius = 0.3f;
-            body.offset = new Vector2(0, 0.3f);
-            Add<CostumeAssetLoader>(Obj("Costume", duffy.transform));
-            ConfusionPlayer confusion = Add<ConfusionPlayer>(Obj("Confusion", duffy.transform));
-            GameObject touchScreen = Ui("TouchScreen", canvas, false);
-            Add<Image>(touchScreen);
-            Add<PlayerStageInput>(touchScreen);
-            Add<DuffyStageController>(duffy, ("playTouchScreen", touchScreen), ("confusionPlayer", confusion),
-                ("perfectTransform", Effect("Perfect", duffy.transform, typeof(AudioSource)).transform),
-                ("recoveryTransform", Effect("Recovery", duffy.transform).transform),
-                ("fullRecoveryTransform", Effect("FullRecovery", duffy.transform).transform),
-                ("resurrectionLight", Effect("ResurrectionLight", duffy.transform)), ("restartEffect", Effect("RestartEffect", duffy.transform)),
-                ("comboGood", Combo("Good", canvas)), ("comboNice", Combo("Nice", canvas)), ("comboExcellent", Combo("Excellent", canvas)));
+            Duffy<DuffyStageController, PlayerStageInput>(canvas);
 
             Add<EnemyStageController>(Obj("Hawk"));
             Add<ObstaclePlayer>(Obj("ObstaclePlayer"), ("obstaclePrefabs", Array.ConvertAll(Enum.GetNames(typeof(ObstacleCategory)),
@@ -175,6 +158,32 @@ namespace RunawayDuffy.Host
         }
 
         #region Play parts
+        /// <summary>
+        /// Duffy, tagged "Player", with the controller of a story stage or a challenge and the touch screen that stops the
+        /// blocks; the costume loader (a child) starts before the controller that reads it.
+        /// </summary>
+        internal static void Duffy<TController, TInput>(Transform canvas) where TController : Component where TInput : Component
+        {
+            GameObject duffy = Obj("Duffy");
+            duffy.tag = "Player";
+            Add<Rigidbody2D>(duffy).isKinematic = true;
+            CircleCollider2D body = Add<CircleCollider2D>(duffy);
+            body.radius = 0.3f;
+            body.offset = new Vector2(0, 0.3f);
+            Add<CostumeAssetLoader>(Obj("Costume", duffy.transform));
+            ConfusionPlayer confusion = Add<ConfusionPlayer>(Obj("Confusion", duffy.transform));
+            GameObject touchScreen = Ui("TouchScreen", canvas, false);
+            Add<Image>(touchScreen);
+            Add<TInput>(touchScreen);
+            Add<TController>(duffy, ("playTouchScreen", touchScreen), ("confusionPlayer", confusion),
+                ("perfectTransform", Effect("Perfect", duffy.transform, typeof(AudioSource)).transform),
+                ("recoveryTransform", Effect("Recovery", duffy.transform).transform),
+                ("fullRecoveryTransform", Effect("FullRecovery", duffy.transform).transform),
+                ("resurrectionLight", Effect("ResurrectionLight", duffy.transform)), ("restartEffect", Effect("RestartEffect", duffy.transform)),
+                ("coinParticleSystem", Effect("Coins", duffy.transform).GetComponent<ParticleSystem>()),
+                ("comboGood", Combo("Good", canvas)), ("comboNice", Combo("Nice", canvas)), ("comboExcellent", Combo("Excellent", canvas)));
+        }
+
         /// <summary>
         /// A block prefab: the script (a Block of the story or challenge kind) with four blank skins of the block size
         /// (the goal blocks End and Wide twice as wide) and the children and colliders it looks up.
