@@ -123,7 +123,7 @@ namespace RunawayDuffy.Host
             return true;
         }
 
-        /// <summary>The scene, the texts on screen and the save data.</summary>
+        /// <summary>The scene, the texts and buttons on screen, the blocks in play and the save data.</summary>
         public static string Show()
         {
             StringBuilder text = new StringBuilder();
@@ -133,8 +133,38 @@ namespace RunawayDuffy.Host
                 string parent = label.transform.parent != null ? label.transform.parent.name + "/" : "";
                 text.AppendLine("  " + parent + label.name + ": " + label.text.Replace("\n", " "));
             }
+            string[] buttons = Object.FindObjectsOfType<Button>().Where(b => b.gameObject.activeInHierarchy && b.interactable).Select(b => b.name).Distinct().ToArray();
+            if (buttons.Length > 0)
+            {
+                text.AppendLine("  buttons: " + string.Join(", ", buttons));
+            }
+            AudioSource music = Object.FindObjectOfType<SoldeTro.BGMPlayer>()?.GetComponent<AudioSource>();
+            if (music != null && music.clip != null)
+            {
+                text.AppendLine("  music: " + music.clip.name + (music.isPlaying ? ", playing" : ", stopped"));
+            }
+            text.Append(Blocks());
             text.Append(Scenes.SaveData());
             return text.ToString();
+        }
+
+        /// <summary>In play: the top of Duffy's block and of the moving one (what the player sees to time the release).</summary>
+        private static string Blocks()
+        {
+            BlockPlayer story = Object.FindObjectOfType<BlockPlayer>();
+            BlockGenerator challenge = Object.FindObjectOfType<BlockGenerator>();
+            try
+            {
+                Block here = story != null ? story.PreviousBlock : challenge?.PreviousBlock;
+                Block there = story != null ? story.CurrentBlock : challenge?.CurrentBlock;
+                return here == null || there == null || here == there ? "" : string.Format(CultureInfo.InvariantCulture,
+                    "  blocks: Duffy's block top {0:F2}; next: {1}, top {2:F2}, {3} {4} at {5}/s{6}",
+                    here.TopHeight, there.GetType().Name, there.TopHeight, there.State, there.Behavior, there.Speed, Environment.NewLine);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return "";
+            }
         }
     }
 }

@@ -56,6 +56,7 @@ namespace RunawayDuffy.Host
                 Add<SkeletonGraphic>(Ui("Costume", item.transform));
                 Add<Image>(Ui("Block", item.transform));
                 Add<LanguageString>(Label("Name", item.transform).gameObject);
+                Label("State", item.transform, LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock(i) ? "unlocked" : "locked");
                 Add<CostumeAsset>(item, ("jumpEffect", jumpEffect), ("perfectJumpEffect", jumpEffect), ("jumpSound", jumpSound));
                 Add<CostumeItem>(item);
             }

@@ -22,6 +22,10 @@ namespace RunawayDuffy.Host
             Add<StoryBackground>(background, ("backgrounds", Enumerable.Range(0, (int)StoryBackground.BackgroundCategory.MAX).Select(i => Sprite.Create(1280, 720)).ToList()));
 
             GameObject[] players = Enumerable.Range(0, FileSystem.StoryLength).Select(i => Ui("Scenario0" + i, root, false)).ToArray();
+            for (int i = 0; i < players.Length; i++)
+            {
+                Label("Title", players[i].transform, "Story " + (i + 1));
+            }
             Transform s0 = players[0].transform, s1 = players[1].transform, s2 = players[2].transform, s3 = players[3].transform;
             Transform s4 = players[4].transform, s5 = players[5].transform, s6 = players[6].transform, s7 = players[7].transform;
             Scenario<Scenario00>(s0, 2, 4, ("duffy", Actor<ActorDuffy>(s0)), ("mother", Actor<ActorMother>(s0)));

@@ -1,7 +1,7 @@
 // Stand-in for the Google Mobile Ads (AdMob) SDK: shows nothing; our own code.
 namespace GoogleMobileAds.Api
 {
-    // Loads at once; showing and hiding draw nothing.
+    // Loads at once; showing and hiding draw nothing, they are logged.
     public class BannerView
     {
         public BannerView(string adUnitId, AdSize adSize, AdPosition position)
@@ -12,12 +12,24 @@ namespace GoogleMobileAds.Api
         {
         }
 
+        private bool shown;
+
         public void Show()
         {
+            if (!shown)
+            {
+                UnityEngine.Debug.Log("[AdMob] banner shown");
+            }
+            shown = true;
         }
 
         public void Hide()
         {
+            if (shown)
+            {
+                UnityEngine.Debug.Log("[AdMob] banner hidden");
+            }
+            shown = false;
         }
     }
 }

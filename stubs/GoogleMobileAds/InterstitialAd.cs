@@ -32,6 +32,7 @@ namespace GoogleMobileAds.Api
                 return;
             }
             loaded = false;
+            UnityEngine.Debug.Log("[AdMob] interstitial shown and closed");
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
 
