@@ -180,7 +180,7 @@ namespace RunawayDuffy.Host
         private static GameObject Challenge<T>(string name, Transform selector, int unlockStage) where T : MonoBehaviour
         {
             Button button = Button(name, selector);
-            GameObject record = Ui("RecordPanel", button.transform);
+            GameObject record = Ui(name + "Record", button.transform);
             Label("Record", record.transform);
             Text unlock = Label(name + "Unlock", button.transform, "Stage " + unlockStage);
             Add<Image>(Ui("Lock", unlock.transform));

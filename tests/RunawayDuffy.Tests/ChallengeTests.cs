@@ -50,7 +50,7 @@ namespace RunawayDuffy.Tests
             game.Do("click MountainButtons/Lobby");
             Assert.True(game.RunUntil(SceneCategory.Lobby, 5f));
             game.Do("wait 0.5");
-            Assert.Equal(record.ToString(), Find("Mountain/RecordPanel/Record").GetComponent<Text>().text);
+            Assert.Equal(record.ToString(), Find("Mountain/MountainRecord/Record").GetComponent<Text>().text);
             Assert.DoesNotContain(game.Log, line => line.Contains("Exception"));
         }
 
