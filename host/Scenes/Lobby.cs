@@ -78,7 +78,7 @@ namespace RunawayDuffy.Host
         {
             GameObject panel = Ui("DuffyPanel", root);
             GameObject costumes = Ui("Costumes", panel.transform);
-            Add<CostumeLoader>(costumes, ("activeMaterial", new Material()));
+            Add<CostumeLoader>(costumes);
             GameObject comboText = Prefab("ComboText");
             comboText.AddComponent<RectTransform>();
             comboText.AddComponent<Text>();
@@ -185,8 +185,7 @@ namespace RunawayDuffy.Host
             Text unlock = Label(name + "Unlock", button.transform, "Stage " + unlockStage);
             Add<Image>(Ui("Lock", unlock.transform));
             Add<SkeletonGraphic>(Ui("Skeleton", button.transform));
-            Add<T>(button.gameObject, ("record", record), ("unlockStage", unlock.gameObject), ("buttonSkeletonGraphic", button.GetComponentInChildren<SkeletonGraphic>()),
-                ("activeMaterial", new Material()), ("disableMaterial", new Material()));
+            Add<T>(button.gameObject, ("record", record), ("unlockStage", unlock.gameObject), ("buttonSkeletonGraphic", button.GetComponentInChildren<SkeletonGraphic>()));
             return button.gameObject;
         }
 

@@ -145,8 +145,8 @@ namespace RunawayDuffy.Host
             Add<SkeletonGraphic>(Ui("Television", tv.transform));
             Add<Image>(tv);
             Add<Button>(tv);
-            Add<GachaButtonAction>(gacha, ("activeMaterials", new Material()), ("disableMaterials", new Material()));
-            Add<UnityAdButton>(tv, ("gachaButtonAction", gacha.GetComponent<GachaButtonAction>()), ("activeMaterials", new Material()), ("disableMaterials", new Material()));
+            Add<GachaButtonAction>(gacha);
+            Add<UnityAdButton>(tv, ("gachaButtonAction", gacha.GetComponent<GachaButtonAction>()));
             Set(result, "unityAdButton", tv);
 
             // the leaderboard buttons
