@@ -50,7 +50,7 @@ namespace RunawayDuffy
 			if (LocalFileSystem<FileSystem, GameData>.FileData.BonusReward)
 			{
 				doubleRewardCoin.SetActive(true);
-				rewardText.color = new Color(40.0f / 255.0f, 59.0f / 255.0f, 72.0f / 255.0f);
+				rewardText.color = new Color(244.0f / 255.0f, 86.0f / 255.0f, 72.0f / 255.0f);
 			}
 			else
 			{

@@ -54,6 +54,27 @@ namespace RunawayDuffy.Tests
             Assert.DoesNotContain(game.Log, line => line.Contains("Exception"));
         }
 
+        [Fact]
+        public void TheMountainsThirdStretchOfBlocksIsAsLongAsTheOthers()
+        {
+            Session game = new Session();
+            Assert.True(game.RunUntil(SceneCategory.Title, 10f));
+            Session.Save.Challenges.OpenChallenge(0);
+            LoadingPlayControl.CallPlayLoading(LoadingPlayControl.PlayType.Mountain);
+            Assert.True(game.RunUntil(SceneCategory.PlayMountain, 5f));
+
+            // the stretches come at speeds 12, 14, 14.4 (the third, random ways), 16.8: land on each block up to the fourth
+            int third = 0;
+            Block landed = BlockGenerator.Instance.PreviousBlock;
+            while (landed.Type != BlockCategory.Normal || landed.Speed < 16f)
+            {
+                Assert.True(Stop(game, d => Math.Abs(d) < 0.15f));
+                landed = BlockGenerator.Instance.PreviousBlock;
+                third += landed.Type == BlockCategory.Normal && Math.Abs(landed.Speed - 14.4f) < 0.01f ? 1 : 0;
+            }
+            Assert.InRange(third, 5, 6);
+        }
+
         private static GameObject Find(string name)
         {
             return global::RunawayDuffy.Host.Game.Find(name);

@@ -155,6 +155,16 @@ namespace RunawayDuffy.Tests
             Assert.DoesNotContain(game.Log, line => line.Contains("Exception"));
         }
 
+        [Fact]
+        public void AStageWithATimeLimitCountsItDownOnScreen()
+        {
+            Session game = Story(41);
+            int shown = int.Parse(Text("Time"));
+            Assert.InRange(shown, 100, 119);
+            game.Do("wait 2");
+            Assert.InRange(int.Parse(Text("Time")), shown - 3, shown - 1);
+        }
+
         /// <summary>A new game at the Lobby.</summary>
         private static Session Lobby()
         {

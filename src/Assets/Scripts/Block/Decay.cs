@@ -113,7 +113,7 @@ namespace RunawayDuffy
                     Instantiate( decayEffect[1], this.transform.position, Quaternion.identity );
                 else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.Mechanic )
                     Instantiate( decayEffect[2], this.transform.position, Quaternion.identity );
-                else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.TV )
+                else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.TV || CostumeAssetLoader.Instance.Costume == CostumeCategory.Retro )
                     Instantiate( decayEffect[3], this.transform.position, Quaternion.identity );
                 else
                     Instantiate( decayEffect[0], this.transform.position, Quaternion.identity );

@@ -123,7 +123,7 @@ namespace RunawayDuffy
                 {
                     Instantiate(decayEffect[2], transform.position, Quaternion.identity);
                 }
-                else if (CostumeAssetLoader.Instance.Costume == CostumeCategory.TV)
+                else if (CostumeAssetLoader.Instance.Costume == CostumeCategory.TV || CostumeAssetLoader.Instance.Costume == CostumeCategory.Retro)
                 {
                     Instantiate(decayEffect[3], transform.position, Quaternion.identity);
                 }

@@ -103,6 +103,7 @@ namespace RunawayDuffy
             zone = SideZone.Safe;
             int startRotation   = UnityEngine.Random.Range(0, 4);
             childTransform.rotation = Quaternion.Euler(Vector3.forward * (spinAmount * startRotation));
+            targetRotation = spinAmount * startRotation;
 
             if( UnityEngine.Random.Range(0, 2) == 0 )
                 spinAmount  = -spinAmount;
@@ -130,7 +131,7 @@ namespace RunawayDuffy
                     thornObj = Instantiate(thornEffects[1], Top, Quaternion.identity) as GameObject;
                 else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.Mechanic )
                     thornObj = Instantiate(thornEffects[2], Top, Quaternion.identity) as GameObject;
-                else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.TV )
+                else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.TV || CostumeAssetLoader.Instance.Costume == CostumeCategory.Retro )
                     thornObj = Instantiate(thornEffects[3], Top, Quaternion.identity) as GameObject;
                 else
                     thornObj = Instantiate(thornEffects[0], Top, Quaternion.identity) as GameObject;

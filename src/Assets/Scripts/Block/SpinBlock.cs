@@ -130,6 +130,7 @@ namespace RunawayDuffy
 
             int randomAngle = Random.Range(0, 4);
             childTransform.rotation = Quaternion.Euler(Vector3.forward * (spinAmount * randomAngle));
+            targetRotation = spinAmount * randomAngle;
 
             if (Random.Range(0, 2) == 0)
             {
@@ -162,7 +163,7 @@ namespace RunawayDuffy
                 {
                     thornObj = Instantiate(thornEffects[2], Top, Quaternion.identity) as GameObject;
                 }
-                else if (CostumeAssetLoader.Instance.Costume == CostumeCategory.TV)
+                else if (CostumeAssetLoader.Instance.Costume == CostumeCategory.TV || CostumeAssetLoader.Instance.Costume == CostumeCategory.Retro)
                 {
                     thornObj = Instantiate(thornEffects[3], Top, Quaternion.identity) as GameObject;
                 }

@@ -158,7 +158,7 @@ namespace RunawayDuffy {
             for (int i = 0; i < blockList.Count; i++) {
                 if (Camera.main.transform.position.x - blockList[i].TopRight.x > Camera.main.orthographicSize * Screen.width / Screen.height) {
                     GameObject obj = blockList[i].gameObject;
-                    blockList.RemoveAt(0);
+                    blockList.RemoveAt(i);
                     Destroy(obj);
                 }
                 else if (blockList[i].State == Block.BlockState.Active)
@@ -368,7 +368,7 @@ namespace RunawayDuffy {
             currentFakeChance = 0.1f;
             currentGoldChance = 0.1f;
 
-            int number = Random.Range(0, 2);
+            int number = Random.Range(0, 2) + 5;
             CreateMountainBlockData((int)currentBlockType, BehaviourType.Random, currentBlockSpeed, number);
         }
 

@@ -56,7 +56,7 @@ namespace RunawayDuffy
         {
             isPaused = pauseStatus;
 
-            if (!unityAdPause)
+            if (pauseStatus && !unityAdPause)
             {
                 background.SetActive(true);
                 pauseStatePanel.SetActive(true);

@@ -133,6 +133,7 @@ namespace RunawayDuffy
                 else
                 {
                     Life = DuffyController.Instance.CurrentLife;
+                    lifeProgress.fillAmount = lifeResult.fillAmount = (float)Life / DuffyController.Instance.MaxLife;
                     StopCoroutine("MovingGauge");
                     movingGauge = 0;
                 }

@@ -52,6 +52,8 @@ namespace RunawayDuffy
         /// <param name="eventData"></param>
         public void OnPointerUp(PointerEventData eventData)
         {
+            buttonDown = false;
+
             if (!DuffyController.Instance.GameReady)
                 return;
             // if game is not in play mode return without doing anything
@@ -65,8 +67,6 @@ namespace RunawayDuffy
             {
                 return;
             }
-
-            buttonDown = false;
 
             // check if character is not touching ceiling
             if (DuffyController.Instance.State == DuffyController.DuffyState.Idle)

@@ -70,6 +70,10 @@ namespace RunawayDuffy
                 var options = new ShowOptions { resultCallback = HandleAdResult };
                 Advertisement.Show("rewardedVideo", options);
             }
+            else
+            {
+                HandleAdResult(ShowResult.Failed);
+            }
         }
 
         /// <summary>
@@ -78,6 +82,7 @@ namespace RunawayDuffy
         /// <param name="result"></param>
         private void HandleAdResult(ShowResult result)
         {
+            PausePanelControl.unityAdPause = false;
             switch (result)
             {
                 case ShowResult.Finished:
@@ -94,9 +99,11 @@ namespace RunawayDuffy
                     break;
                 case ShowResult.Skipped:
                     Debug.Log("Ad Skipped");
+                    GetComponentInParent<GraphicRaycaster>().enabled = true;
                     break;
                 case ShowResult.Failed:
                     Debug.Log("Ad Failed");
+                    GetComponentInParent<GraphicRaycaster>().enabled = true;
                     break;
             }
         }

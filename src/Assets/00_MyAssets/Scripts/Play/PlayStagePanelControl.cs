@@ -172,7 +172,7 @@ namespace RunawayDuffy
                 timeCount.gameObject.SetActive(false);
             }
 
-            time = stageData.TimeLimit;
+            Time = stageData.TimeLimit;
         }
 
         private void UpdateLife()
@@ -223,6 +223,7 @@ namespace RunawayDuffy
                 else
                 {
                     Life = DuffyStageController.Instance.CurrentLife;
+                    lifeProgress.fillAmount = lifeResult.fillAmount = (float)Life / (float)DuffyStageController.Instance.MaxLife;
                     StopCoroutine("MovingGauge");
                     movingGauge = 0;
                 }
@@ -244,7 +245,7 @@ namespace RunawayDuffy
         {
             if (stageData.TimeLimit > 0)
             {
-                time -= UnityEngine.Time.deltaTime;
+                Time -= UnityEngine.Time.deltaTime;
             }
         }
     }

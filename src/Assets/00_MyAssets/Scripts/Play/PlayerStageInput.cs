@@ -42,6 +42,8 @@ namespace RunawayDuffy
 
         public void OnPointerUp(PointerEventData eventData)
         {
+            buttonDown = false;
+
             if (!DuffyStageController.Instance.GameReady)
             {
                 return;
@@ -56,8 +58,6 @@ namespace RunawayDuffy
             {
                 return;
             }
-
-            buttonDown = false;
 
             if (DuffyStageController.Instance.State == DuffyStageController.DuffyState.Idle)
             {

@@ -46,7 +46,7 @@ namespace RunawayDuffy
 			if (LocalFileSystem<FileSystem, GameData>.FileData.BonusReward)
 			{
 				doubleRewardCoin.SetActive(true);
-				rewardText.color = new Color(40f / 255f, 59f / 255f, 72f / 255f);
+				rewardText.color = new Color(244f / 255f, 86f / 255f, 72f / 255f);
 			}
 			else
 			{
