@@ -77,6 +77,17 @@ namespace RunawayDuffy.Tests
             Assert.Equal(SceneCategory.Lobby, SoldeTro.SceneManager.Scene);
             NoExceptions(game);
         }
+
+        [Fact]
+        public void AnImageDescribedCostumeShowsItsImageWithoutTheInformationText()
+        {
+            Session game = Costumes(0, null, CostumeCategory.TV);
+            Assert.True(game.RunUntil(SceneCategory.Costume, 5f));
+            game.Do("wait 0.5");
+
+            Assert.NotNull(Game.Find("DescTV"));
+            Assert.Null(Game.Find("ItemInformation"));
+        }
         #endregion
 
         #region Buy

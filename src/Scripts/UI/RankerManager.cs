@@ -64,9 +64,11 @@ namespace RunawayDuffy {
       challenge = (ChallengeType)FindObjectOfType<GameSelector>().CurrentItem;
       switch (challenge) {
         case ChallengeType.BirdForest:
+          leaderBoardButtons[0].SetActive(false);
           leaderBoardButtons[1].SetActive(true);
           break;
         case ChallengeType.Cliff:
+          leaderBoardButtons[1].SetActive(false);
           leaderBoardButtons[0].SetActive(true);
           break;
       }

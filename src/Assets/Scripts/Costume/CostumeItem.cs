@@ -130,6 +130,7 @@ namespace RunawayDuffy
 
             if (gameObject.activeSelf)
             {
+                StopAllCoroutines();
                 if (unlock)
                 {
                     StartCoroutine(ActUnlockedCostume(Random.value / 10f));
@@ -174,7 +175,7 @@ namespace RunawayDuffy
 
         public void Play()
         {
-            StopCoroutine("ActLockedCostume");
+            StopAllCoroutines();
             costumeSkeletonGraphic.material = CostumeSelector.Instance.GetCostumeMaterial(0);
             for (int i = 0; i < blockImage.Length; i++)
             {

@@ -266,18 +266,21 @@ namespace RunawayDuffy
             {
                 if (item.DescriptionKey == "COSTUMEDESC_TV")
                 {
+                    itemInformationText.SetActive(false);
                     itemDescImages[0].SetActive(true);
                     itemDescImages[1].SetActive(false);
                     itemDescImages[2].SetActive(false);
                 }
                 else if (item.DescriptionKey == "COSTUMEDESC_Mechanic")
                 {
+                    itemInformationText.SetActive(false);
                     itemDescImages[0].SetActive(false);
                     itemDescImages[1].SetActive(true);
                     itemDescImages[2].SetActive(false);
                 }
                 else if (item.DescriptionKey == "COSTUMEDESC_Gold")
                 {
+                    itemInformationText.SetActive(false);
                     itemDescImages[0].SetActive(false);
                     itemDescImages[1].SetActive(false);
                     itemDescImages[2].SetActive(true);

@@ -57,7 +57,10 @@ namespace RunawayDuffy
             if (radial)
                 blind.GetComponent<Image>().fillMethod = Image.FillMethod.Radial360;
             else
+            {
+                blind.GetComponent<Image>().fillMethod = Image.FillMethod.Horizontal;
                 blind.GetComponent<Image>().fillOrigin = BLINDSCROLLDIRECTION;
+            }
             
             blind.GetComponent<Image>().fillAmount = 0;
             DOTween.To(() => blind.GetComponent<Image>().fillAmount, x => blind.GetComponent<Image>().fillAmount = x, 1, 0.5f);

@@ -13,6 +13,7 @@ namespace RunawayDuffy
         #region Methods
         public void BeHappy()
         {
+            this.ActorSkeletonGraphic.AnimationState.TimeScale = 1.0f;
             this.ActorSkeletonGraphic.AnimationState.SetAnimation(0, "Cheer", true);
         }
 

@@ -159,9 +159,27 @@ namespace RunawayDuffy
         SantaGiftBag = 124,
         Rudolph = 125,
         #endregion
+    }
 
-        // Range of the default costume scene (CostumeSelector.BuyCostume); aliases declared last so that ToString() gives the real names.
-        Default = Duffy,
-        Dragon = BlockGolden
+    /// <summary>
+    /// The range of the default costume scene (CostumeSelector.BuyCostume) as CostumeCategory.Default and .Dragon. Kept out of the
+    /// enum: two names on one value leave ToString() free to give either, and the name builds the asset paths.
+    /// </summary>
+    public static class CostumeCategoryRange
+    {
+        extension(CostumeCategory)
+        {
+            /// <summary>The first costume of the default scene.</summary>
+            public static CostumeCategory Default
+            {
+                get { return CostumeCategory.Duffy; }
+            }
+
+            /// <summary>The last costume of the default scene.</summary>
+            public static CostumeCategory Dragon
+            {
+                get { return CostumeCategory.BlockGolden; }
+            }
+        }
     }
 }

@@ -38,6 +38,9 @@ namespace RunawayDuffy
                 .Append(rectTransform.DOShakeScale(0.2f, 0.1f, 100, 180))
                 .OnComplete(() =>
                 {
+                    rectTransform.anchoredPosition3D = originalPosition;
+                    rectTransform.localScale = originalScale;
+
                     StartCoroutine(Utility.DelayAction(FXPlayer.Instance.Play(FXCategory.UICliff),
                         () =>
                         {
