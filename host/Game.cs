@@ -62,7 +62,13 @@ namespace RunawayDuffy.Host
                 case "quit":
                     return false;
                 case "wait":
-                    Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture));
+                    float seconds;
+                    if (!float.TryParse(arg, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out seconds))
+                    {
+                        output("not a number: " + arg);
+                        break;
+                    }
+                    Engine.Run(seconds);
                     break;
                 case "click":
                     Pointer(arg, PointerInput.Click);
@@ -74,11 +80,22 @@ namespace RunawayDuffy.Host
                     Pointer(arg, PointerInput.Up);
                     break;
                 case "drag":
-                    float dx = words.Length > 2 ? float.Parse(words[2], CultureInfo.InvariantCulture) : 0;
+                    float dx = 0;
+                    if (words.Length > 2 && !float.TryParse(words[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dx))
+                    {
+                        output("not a number: " + words[2]);
+                        break;
+                    }
                     Pointer(arg, go => PointerInput.Drag(go, dx));
                     break;
                 case "key":
-                    Input.SetKeyDown((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
+                    KeyCode key;
+                    if (!Enum.TryParse(arg, true, out key))
+                    {
+                        output("unknown key: " + arg);
+                        break;
+                    }
+                    Input.SetKeyDown(key);
                     Engine.Frame();
                     break;
                 case "show":

@@ -118,6 +118,7 @@ namespace RunawayDuffy
                 try
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new SaveDataBinder<PlayData>();  // PlayData 와 그 필드의 타입만 허용
                     return (PlayData)formatter.Deserialize(stream);
                 }
                 catch (Exception exc)

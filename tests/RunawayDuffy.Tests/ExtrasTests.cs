@@ -105,6 +105,18 @@ namespace RunawayDuffy.Tests
             Assert.Contains(game.Log, line => line.StartsWith("[PlayGames] ShowLeaderboardUI LEADERBOARD_ID_MOUNTAIN"));
         }
 
+        [Fact]
+        public void ThePlayServiceButtonsOpenedAgainMidMoveEndInTheirPlaces()
+        {
+            Session game = Lobby();
+            RectTransform achievement = (RectTransform)Game.Find("PlayService").transform.Find("Achievement");
+            achievement.anchoredPosition = new Vector2(0, -150);
+
+            game.Do("click PlayService", "wait 0.1", "click PlayService", "click PlayService", "wait 1");
+
+            Assert.Equal(-150f, achievement.anchoredPosition.y, 2);
+        }
+
         [Theory]
         [InlineData(Achievement.Stone, 7, CostumeCategory.Stone)]
         [InlineData(Achievement.Stone, 8, CostumeCategory.NONE)]

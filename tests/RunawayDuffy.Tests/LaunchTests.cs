@@ -3,8 +3,10 @@ using System.Linq;
 using RunawayDuffy.Host;
 using SoldeTro;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using Object = UnityEngine.Object;
 
 namespace RunawayDuffy.Tests
 {
@@ -72,6 +74,39 @@ namespace RunawayDuffy.Tests
             ToLobby(again);
             Assert.Equal("1300", Game.Find("CoinPanel/Coin").GetComponent<Text>().text);
             Assert.True(Stage(10).Opening);
+        }
+
+        [Fact]
+        public void ABadlyTypedCommandIsReportedAndTheStartGoesOn()
+        {
+            Session game = new Session();
+
+            game.Do("wait", "wait six", "key Esc", "drag GameSelector x", "wait 6");
+
+            Assert.Contains("not a number: ", game.Log);
+            Assert.Contains("not a number: six", game.Log);
+            Assert.Contains("unknown key: Esc", game.Log);
+            Assert.Contains("not a number: x", game.Log);
+            Assert.Equal(SceneCategory.Title, game.Scene);
+        }
+
+        [Fact]
+        public void TheChallengeSelectorStillScrollsAfterTwoDragsPastItsEndInOneFrame()
+        {
+            Session game = new Session();
+            Assert.True(game.RunUntil(SceneCategory.Title, 10f));
+            ToLobby(game);
+            game.Do("click ChallengeMode", "wait 1");
+            GameSelector selector = Object.FindObjectOfType<GameSelector>();
+            int last = selector.SelectionItemList.Count - 1;
+            selector.ScrollTo(last - 1);
+            game.Do("wait 1");
+
+            PointerInput.Drag(selector.gameObject, -10);
+            PointerInput.Drag(selector.gameObject, -10);
+            game.Do("wait 1", "drag GameSelector 10", "wait 1");
+
+            Assert.Equal(last - 1, selector.CurrentItem);
         }
 
         private static void ToLobby(Session game)

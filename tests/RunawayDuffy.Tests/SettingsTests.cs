@@ -74,6 +74,23 @@ namespace RunawayDuffy.Tests
         }
 
         [Fact]
+        public void ACorruptCloudSaveIsNotLoadedAndLeavesTheLocalData()
+        {
+            Session game = AtTitle();
+            Session.Save.Coin = 55;
+            string folder = Path.Combine(game.Data, "savedgames");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "Save1234567.sav"), new byte[] { 1, 2, 3 });
+            File.WriteAllLines(Path.Combine(folder, "Save1234567.meta"), new[] { "Saved Game at noon", "00:10:00" });
+
+            game.Do("click Setting", "wait 1", "click Cloud", "wait 1", "click CloudLoad", "wait 0.5");
+
+            Assert.Equal("Now loading...", TextOf("Message"));
+            Assert.Equal(55, Session.Save.Coin);
+            Assert.DoesNotContain(game.Log, line => line.Contains("NullReferenceException"));
+        }
+
+        [Fact]
         public void EscapeInTheLobbyOpensExitAndItsReturnGoesToTheTitle()
         {
             Session game = AtTitle();

@@ -14,7 +14,7 @@ namespace RunawayDuffy
 		private void FixedUpdate()
 		{
 #if UNITY_ANDROID
-			if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+			if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
 			{
 				if (SceneManager.Scene == SceneCategory.Play)
 				{

@@ -90,6 +90,7 @@ namespace SoldeTro
                 using (var stream = new MemoryStream(Convert.FromBase64String(text)))
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new SaveDataBinder<TData>();     // TData 와 그 필드의 타입만 허용
                     playData = (TData)formatter.Deserialize(stream);
                 }
             }

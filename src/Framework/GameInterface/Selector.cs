@@ -219,6 +219,7 @@ namespace SoldeTro
                 if (currentItem > maxItem - 1)
                 {
                     currentItem = maxItem - 1;
+                    scrollStop = true;
                     return;
                 }
             }
@@ -228,6 +229,7 @@ namespace SoldeTro
                 if (currentItem < 0)
                 {
                     currentItem = 0;
+                    scrollStop = true;
                     return;
                 }
             }

@@ -26,6 +26,7 @@ namespace SoldeTro
 		private static Action<TSaveDataBundle> onSaveLoaded = null;				// 세이브 불러왔을때 액션
 		private static bool autoAuthenticate = true;								// 자동 인증
 		private static ISavedGameMetadata saveBundleMetadata = null;                // 세이브게임 메타 데이터(세이브 기록 파일명, 설명, 플레이타임)
+		private static float savedPlayTime = 0f;									// 플레이타임을 마지막으로 저장한 시점(앱 시작 후 초)
 		private string userID = null;												// 유저 아이디
 		private const bool PlayGamesDebugLogsEnabled = true;						// PlayGames 디버그 로그 표시 여부
 		// 싱글톤 패턴이라 private 생성자입니다. 임의생성 방지
@@ -98,6 +99,7 @@ namespace SoldeTro
 				try
 				{
 					var binFormatter = new BinaryFormatter();
+					binFormatter.Binder = new SaveDataBinder<TSaveDataBundle>();	// 번들과 그 필드의 타입만 허용
 					TSaveDataBundle obj = (TSaveDataBundle)binFormatter.Deserialize(memStream);
 					return obj;
 				}
@@ -262,7 +264,6 @@ namespace SoldeTro
 								callback(saveGame);
 								break;
 							default:
-								ShowCloudSaveUI(callback);
 								break;
 						}
 					});
@@ -312,6 +313,11 @@ namespace SoldeTro
 		/// <param name="saveGame"></param>
 		private void CreateNewSaveData(ISavedGameMetadata saveGame)
 		{
+			if (saveGame.IsOpen == false)
+			{
+				OpenSavedGame(saveGame, CreateNewSaveData);	// 새 슬롯은 열고 나서 커밋
+				return;
+			}
 			ISavedGameClient savedGame = PlayGamesPlatform.Instance.SavedGame;
 			SavedGameMetadataUpdate.Builder builder = new SavedGameMetadataUpdate.Builder()
                 .WithUpdatedPlayedTime(saveGame.TotalTimePlayed.Add(TimeSpan.FromSeconds((int)Time.realtimeSinceStartup)))
@@ -328,6 +334,7 @@ namespace SoldeTro
 					if (reqStatus == SavedGameRequestStatus.Success)
 					{
 						saveBundleMetadata = gameMetadata; //다음 번 저장 및 불러오기를 위해 accessible Variable 에 값 저장
+						savedPlayTime = Time.realtimeSinceStartup;
 
 						if (completeToCreateNewData != null)
 							completeToCreateNewData.Invoke();   // 클라우드에 새 데이터 생성 완료시
@@ -345,7 +352,7 @@ namespace SoldeTro
 				{
 					ISavedGameClient savedGame = PlayGamesPlatform.Instance.SavedGame;
 					SavedGameMetadataUpdate.Builder updatebuilder = new SavedGameMetadataUpdate.Builder()
-                        .WithUpdatedPlayedTime(openedGame.TotalTimePlayed.Add(TimeSpan.FromSeconds((int)Time.realtimeSinceStartup)))
+                        .WithUpdatedPlayedTime(openedGame.TotalTimePlayed.Add(TimeSpan.FromSeconds((int)(Time.realtimeSinceStartup - savedPlayTime))))
                         .WithUpdatedDescription("Saved Game at " + DateTime.Now);
 
                     SavedGameMetadataUpdate updatedMetadata2 = updatebuilder.Build();
@@ -359,6 +366,7 @@ namespace SoldeTro
 							if (reqStatus3 == SavedGameRequestStatus.Success)
 							{
 								saveBundleMetadata = gameMetadata3; //다음 번 저장 및 불러오기를 위해 accessible 하게끔 Variable 에 값 저장
+								savedPlayTime = Time.realtimeSinceStartup;
 
 								if (completeToCommit != null)
 									completeToCommit.Invoke();		// 클라우드 데이터 세이브 완료시
@@ -379,9 +387,10 @@ namespace SoldeTro
 
 					savedGame.ReadBinaryData(openedGame, (reqStatus, data) =>
 					{
-						if (reqStatus == SavedGameRequestStatus.Success)
+						TSaveDataBundle loadedBundle = FromByteArray(data);
+						if (reqStatus == SavedGameRequestStatus.Success && loadedBundle != null)
 						{
-							currentSaveDataBundle = FromByteArray(data);
+							currentSaveDataBundle = loadedBundle;
 							if(updateFileSystem != null)
 								updateFileSystem.Invoke();      // 파일 시스템 갱신
 							if (completeToUpdate != null)

@@ -31,6 +31,7 @@ namespace SoldeTro
 
         public void Play()
         {
+            this.RectTransform.DOKill(true);    // 이전 이동을 끝내고 그 도착 위치를 목표로
             Vector2 end = this.RectTransform.anchoredPosition;
 
             this.RectTransform.anchoredPosition = this.start;

@@ -71,13 +71,15 @@ namespace SoldeTro
                 {
                     this.RectTransform.localScale = this.minScale;
 
-                    this.RectTransform.DOScale(this.maxScale, this.duration).SetEase(this.ease).OnComplete(() => { this.direction = true; });
+                    this.RectTransform.DOScale(this.maxScale, this.duration).SetEase(this.ease);
+                    this.direction = true;
                 }
                 else
                 {
                     this.RectTransform.localScale = this.maxScale;
 
-                    this.RectTransform.DOScale(this.minScale, this.duration).SetEase(this.ease).OnComplete(() => { this.direction = false; });
+                    this.RectTransform.DOScale(this.minScale, this.duration).SetEase(this.ease);
+                    this.direction = false;
                 }
 
                 yield return new WaitForSeconds(this.duration);

@@ -35,6 +35,7 @@ namespace SoldeTro
 
         public void Play()
         {
+            this.RectTransform.DOKill(true);    // 이전 확대를 끝내고 그 크기를 목표로
             Vector3 targetScale = this.RectTransform.localScale;
             this.RectTransform.localScale = this.initialScale;
 

@@ -27,6 +27,7 @@ namespace RunawayDuffy
 		[SerializeField] private Text dataText;
 
 		private Vector3 progressSpeed = new Vector3(0, 0, 200f);
+		private int shownMessage = 0;		// 마지막으로 표시한 메시지 번호 (이전 메시지의 끄기가 새 메시지를 끄지 않도록)
 
 		public static void CallScene()
 		{
@@ -140,7 +141,7 @@ namespace RunawayDuffy
 		{
 			CloseAllMessages();
 
-			messages[(int)MessageType.SaveFailed].SetActive(true);
+			messages[(int)MessageType.LoadFailed].SetActive(true);
 			StartCoroutine(TurnOffMessage());
 		}
 
@@ -154,8 +155,10 @@ namespace RunawayDuffy
 
 		private IEnumerator TurnOffMessage()
 		{
+			int message = ++shownMessage;
 			yield return new WaitForSeconds(1.5f);
-			CloseAllMessages();
+			if (message == shownMessage)
+				CloseAllMessages();
 		}
 
 		private void Start()

@@ -4,7 +4,7 @@ namespace SoldeTro
 
     using UnityEngine;
 
-    public abstract class ViewResource<TEnum> : MonoBehaviour
+    public class ViewResource<TEnum> : MonoBehaviour
     {
         #region private varaibles
 
@@ -109,6 +109,10 @@ namespace SoldeTro
 
         public static void Load(string resourcesFolderPath = "")
         {
+            if (ViewResource<TEnum>.Instance.resourcesFilePath != resourcesFolderPath)
+            {
+                ViewResource<TEnum>.Clear();    // 다른 경로로 읽은 리소스는 버리고 다시 읽습니다.
+            }
             ViewResource<TEnum>.Instance.resourcesFilePath = resourcesFolderPath;
             ViewResource<TEnum>.LoadResourceAll();
         }

@@ -26,7 +26,7 @@ namespace RunawayDuffy
 
         public static bool IsTimeOver()
         {
-            if( LastTime.Hours >= 0 )
+            if( LastTime.Ticks >= 0 )
             {
                 if( LastTime.Minutes >= 0 ) 
                 {
