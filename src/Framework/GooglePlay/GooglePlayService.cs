@@ -100,8 +100,7 @@ namespace SoldeTro
 				{
 					var binFormatter = new BinaryFormatter();
 					binFormatter.Binder = new SaveDataBinder<TSaveDataBundle>();	// 번들과 그 필드의 타입만 허용
-					TSaveDataBundle obj = (TSaveDataBundle)binFormatter.Deserialize(memStream);
-					return obj;
+					return (TSaveDataBundle)binFormatter.Deserialize(memStream);
 				}
 				catch (Exception ex)
 				{
@@ -191,10 +190,9 @@ namespace SoldeTro
 		/// <param name="leaderBoardKey">점수판 아이디</param>
 		public void PostScore(int score, string leaderBoardKey)
 		{
-			long newScore = score;
 			if (Social.localUser.authenticated)
 			{
-				Social.ReportScore(newScore, leaderBoardKey, (bool success) =>
+				Social.ReportScore(score, leaderBoardKey, (bool success) =>
 				{
 					if (success)
 					{
@@ -249,10 +247,10 @@ namespace SoldeTro
 		/// <param name="callback">콜백 실행 함수</param>
 		private void ShowCloudSaveUI(Action<ISavedGameMetadata> callback)
 		{
-			ISavedGameClient savedGame = PlayGamesPlatform.Instance.SavedGame;
-			if (savedGame != null)
+			ISavedGameClient savedGameClient = PlayGamesPlatform.Instance.SavedGame;
+			if (savedGameClient != null)
 			{
-				savedGame.ShowSelectSavedGameUI(Social.localUser.userName + "'s saves",
+				savedGameClient.ShowSelectSavedGameUI(Social.localUser.userName + "'s saves",
 					1, //Show 1 Items
 					true,
 					false,
@@ -318,14 +316,14 @@ namespace SoldeTro
 				OpenSavedGame(saveGame, CreateNewSaveData);	// 새 슬롯은 열고 나서 커밋
 				return;
 			}
-			ISavedGameClient savedGame = PlayGamesPlatform.Instance.SavedGame;
+			ISavedGameClient savedGameClient = PlayGamesPlatform.Instance.SavedGame;
 			SavedGameMetadataUpdate.Builder builder = new SavedGameMetadataUpdate.Builder()
                 .WithUpdatedPlayedTime(saveGame.TotalTimePlayed.Add(TimeSpan.FromSeconds((int)Time.realtimeSinceStartup)))
                 .WithUpdatedDescription("Saved Game at " + DateTime.Now);
 
             SavedGameMetadataUpdate updatedMetadata = builder.Build();
 
-			savedGame.CommitUpdate(
+			savedGameClient.CommitUpdate(
 				saveGame,
 				updatedMetadata,
 				ToByteArray(currentSaveDataBundle),
@@ -350,22 +348,22 @@ namespace SoldeTro
 			OpenSavedGame(saveGame,
 				(openedGame) =>
 				{
-					ISavedGameClient savedGame = PlayGamesPlatform.Instance.SavedGame;
-					SavedGameMetadataUpdate.Builder updatebuilder = new SavedGameMetadataUpdate.Builder()
+					ISavedGameClient savedGameClient = PlayGamesPlatform.Instance.SavedGame;
+					SavedGameMetadataUpdate.Builder builder = new SavedGameMetadataUpdate.Builder()
                         .WithUpdatedPlayedTime(openedGame.TotalTimePlayed.Add(TimeSpan.FromSeconds((int)(Time.realtimeSinceStartup - savedPlayTime))))
                         .WithUpdatedDescription("Saved Game at " + DateTime.Now);
 
-                    SavedGameMetadataUpdate updatedMetadata2 = updatebuilder.Build();
+                    SavedGameMetadataUpdate updatedMetadata = builder.Build();
 
-					savedGame.CommitUpdate(
+					savedGameClient.CommitUpdate(
 						openedGame,
-						updatedMetadata2,
+						updatedMetadata,
 						ToByteArray(currentSaveDataBundle),
-						(reqStatus3, gameMetadata3) =>
+						(reqStatus, gameMetadata) =>
 						{
-							if (reqStatus3 == SavedGameRequestStatus.Success)
+							if (reqStatus == SavedGameRequestStatus.Success)
 							{
-								saveBundleMetadata = gameMetadata3; //다음 번 저장 및 불러오기를 위해 accessible 하게끔 Variable 에 값 저장
+								saveBundleMetadata = gameMetadata; //다음 번 저장 및 불러오기를 위해 accessible 하게끔 Variable 에 값 저장
 								savedPlayTime = Time.realtimeSinceStartup;
 
 								if (completeToCommit != null)
@@ -383,9 +381,9 @@ namespace SoldeTro
 			OpenSavedGame(saveGame,
 				(openedGame) =>
 				{
-					ISavedGameClient savedGame = PlayGamesPlatform.Instance.SavedGame;
+					ISavedGameClient savedGameClient = PlayGamesPlatform.Instance.SavedGame;
 
-					savedGame.ReadBinaryData(openedGame, (reqStatus, data) =>
+					savedGameClient.ReadBinaryData(openedGame, (reqStatus, data) =>
 					{
 						TSaveDataBundle loadedBundle = FromByteArray(data);
 						if (reqStatus == SavedGameRequestStatus.Success && loadedBundle != null)
@@ -414,15 +412,15 @@ namespace SoldeTro
 
 			if (savedGame.IsOpen == false)
 			{
-				ISavedGameClient savedGame2 = PlayGamesPlatform.Instance.SavedGame;
+				ISavedGameClient savedGameClient = PlayGamesPlatform.Instance.SavedGame;
 
-				savedGame2.OpenWithAutomaticConflictResolution(savedGame.Filename == string.Empty ?
+				savedGameClient.OpenWithAutomaticConflictResolution(savedGame.Filename == string.Empty ?
 					"Save" + UnityEngine.Random.Range(1000000, 9999999).ToString() : savedGame.Filename,
 					DataSource.ReadCacheOrNetwork,
 					ConflictResolutionStrategy.UseLongestPlaytime,
-					(reqStatus2, openedGame) =>
+					(reqStatus, openedGame) =>
 					{
-						if (reqStatus2 == SavedGameRequestStatus.Success)
+						if (reqStatus == SavedGameRequestStatus.Success)
 						{
 							saveBundleMetadata = openedGame; //다음 번 저장 및 불러오기를 위해 accessible 하게끔 Variable 에 값 저장
 							if (callback != null)
