@@ -58,15 +58,15 @@ namespace SoldeTro
             for (int i = 0; i < ViewResource<TEnum>.Instance.MaxTEnum; i++)
             {
                 var enumID = ViewResource<TEnum>.Instance.ConvertToEnum(i);
-                GameObject temp = ViewResource<TEnum>.Select(enumID);
-                if (temp)
+                GameObject resource = ViewResource<TEnum>.Select(enumID);
+                if (resource)
                 {
-                    temp.name = enumID.ToString();
-                    temp.transform.position = parent.position;
-                    temp.transform.SetParent(parent);
-                    temp.SetActive(false);
+                    resource.name = enumID.ToString();
+                    resource.transform.position = parent.position;
+                    resource.transform.SetParent(parent);
+                    resource.SetActive(false);
 
-                    result.Add(enumID, temp);
+                    result.Add(enumID, resource);
                 }
             }
 
@@ -79,15 +79,15 @@ namespace SoldeTro
 
             for (int i = 0; i < resIDs.Length; i++)
             {
-                GameObject temp = ViewResource<TEnum>.Select(resIDs[i]);
-                if (temp)
+                GameObject resource = ViewResource<TEnum>.Select(resIDs[i]);
+                if (resource)
                 {
-                    temp.name = resIDs[i].ToString();
-                    temp.transform.position = parent.position;
-                    temp.transform.SetParent(parent);
-                    temp.SetActive(false);
+                    resource.name = resIDs[i].ToString();
+                    resource.transform.position = parent.position;
+                    resource.transform.SetParent(parent);
+                    resource.SetActive(false);
 
-                    result.Add(resIDs[i], temp);
+                    result.Add(resIDs[i], resource);
                 }
             }
 
@@ -96,15 +96,15 @@ namespace SoldeTro
 
         public static GameObject AttachResource(TEnum resID, Transform parent)
         {
-            GameObject temp = ViewResource<TEnum>.Select(resID);
-            if (temp)
+            GameObject resource = ViewResource<TEnum>.Select(resID);
+            if (resource)
             {
-                temp.name = resID.ToString();
-                temp.transform.position = parent.position;
-                temp.transform.SetParent(parent);
-                temp.SetActive(false);
+                resource.name = resID.ToString();
+                resource.transform.position = parent.position;
+                resource.transform.SetParent(parent);
+                resource.SetActive(false);
             }
-            return temp;
+            return resource;
         }
 
         public static void Load(string resourcesFolderPath = "")
@@ -134,8 +134,7 @@ namespace SoldeTro
                 return null;
             }
 
-            GameObject child = Instantiate(loadRes) as GameObject;
-            return child;
+            return Instantiate(loadRes);
         }
 
         #endregion public methods
