@@ -64,7 +64,7 @@ namespace SoldeTro
         {
             for (int i = 0; i < this.uiAnimMoves.Count; ++i)
             {
-                (this.uiAnimMoves[i] as UIMove).gameObject.SetActive(false);
+                this.uiAnimMoves[i].gameObject.SetActive(false);
             }
 
             this.uiActive = false;
@@ -79,10 +79,9 @@ namespace SoldeTro
         {
             for (int i = 0; i < this.uiAnimMoves.Count; ++i)
             {
-                (this.uiAnimMoves[i] as UIMove).gameObject.SetActive(true);
+                this.uiAnimMoves[i].gameObject.SetActive(true);
 
-                var temp = (this.uiAnimMoves[i] as UIAnimMoveIn);
-                temp.Play();
+                (this.uiAnimMoves[i] as UIAnimMoveIn).Play();
             }
 
             this.uiActive = true;
@@ -101,7 +100,7 @@ namespace SoldeTro
 
             for (int i = 0; i < this.uiAnimMoves.Count; ++i)
             {
-                (this.uiAnimMoves[i] as UIMove).gameObject.SetActive(false);
+                this.uiAnimMoves[i].gameObject.SetActive(false);
             }
         }
 
