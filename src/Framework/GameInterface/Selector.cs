@@ -189,12 +189,12 @@ namespace SoldeTro
         // 상태 갱신(강제)
         private void UpdateSelectionItem()
         {
-            Vector2 moveverticalAlignHeight = center + Vector2.up * verticalAlignHeight;
+            Vector2 alignedCenter = center + Vector2.up * verticalAlignHeight;
             for (int i = 0; i < selectionItemList.Count; i++)
             {
                 if (i < currentItem)
                 {
-                    selectionItemList[i].GetComponent<RectTransform>().anchoredPosition = (((currentItem - i - 1) * itemSize / 2f) + selectionItemSize / 2f) * Vector2.left + moveverticalAlignHeight;
+                    selectionItemList[i].GetComponent<RectTransform>().anchoredPosition = (((currentItem - i - 1) * itemSize / 2f) + selectionItemSize / 2f) * Vector2.left + alignedCenter;
                     selectionItemList[i].GetComponent<RectTransform>().localScale = Vector3.one * minScale;
                 }
                 else if (i == currentItem)
@@ -204,7 +204,7 @@ namespace SoldeTro
                 }
                 else if (i > currentItem)
                 {
-                    selectionItemList[i].GetComponent<RectTransform>().anchoredPosition = (((i - currentItem - 1) * itemSize / 2f) + selectionItemSize / 2f) * Vector2.right + moveverticalAlignHeight;
+                    selectionItemList[i].GetComponent<RectTransform>().anchoredPosition = (((i - currentItem - 1) * itemSize / 2f) + selectionItemSize / 2f) * Vector2.right + alignedCenter;
                     selectionItemList[i].GetComponent<RectTransform>().localScale = Vector3.one * minScale;
                 }
             }
@@ -234,12 +234,12 @@ namespace SoldeTro
                 }
             }
 
-            Vector2 moveverticalAlignHeight = center + Vector2.up * verticalAlignHeight;
+            Vector2 alignedCenter = center + Vector2.up * verticalAlignHeight;
             for (int i = 0; i < selectionItemList.Count; i++)
             {
                 if (i < currentItem)
                 {
-                    selectionItemList[i].GetComponent<RectTransform>().DOAnchorPos((((currentItem - i - 1) * itemSize / 2f) + selectionItemSize / 2f) * Vector2.left + moveverticalAlignHeight, scrollSpeed).SetEase(easeType);
+                    selectionItemList[i].GetComponent<RectTransform>().DOAnchorPos((((currentItem - i - 1) * itemSize / 2f) + selectionItemSize / 2f) * Vector2.left + alignedCenter, scrollSpeed).SetEase(easeType);
                     selectionItemList[i].GetComponent<RectTransform>().DOScale(Vector3.one * minScale, scrollSpeed).SetEase(easeType);
                 }
                 else if (i == currentItem)
@@ -257,7 +257,7 @@ namespace SoldeTro
                 }
                 else if (i > currentItem)
                 {
-                    selectionItemList[i].GetComponent<RectTransform>().DOAnchorPos((((i - currentItem - 1) * itemSize / 2f) + selectionItemSize / 2f) * Vector2.right + moveverticalAlignHeight, scrollSpeed).SetEase(easeType);
+                    selectionItemList[i].GetComponent<RectTransform>().DOAnchorPos((((i - currentItem - 1) * itemSize / 2f) + selectionItemSize / 2f) * Vector2.right + alignedCenter, scrollSpeed).SetEase(easeType);
                     selectionItemList[i].GetComponent<RectTransform>().DOScale(Vector3.one * minScale, scrollSpeed).SetEase(easeType);
                 }
             }
