@@ -73,12 +73,12 @@ namespace RunawayDuffy
 			TutorialFacebook = false;
 			PresentTimer = DateTime.Now;
 			QuestTimer = DateTime.Now;
-			ChallengeRecords = new int[20];
-			RankStars = new int[52];
-			QuestUnlocks = new bool[52];
-			StoryUnlocks = new bool[8];
-			CostumeUnlocks = new bool[200];
-			ConstellationUnlocks = new bool[12];
+			ChallengeRecords = new int[FileSystem.ChallengeLength];
+			RankStars = new int[ForestStageLoader.LENGTH];
+			QuestUnlocks = new bool[ForestStageLoader.LENGTH];
+			StoryUnlocks = new bool[FileSystem.StoryLength];
+			CostumeUnlocks = new bool[FileSystem.CostumeLength];
+			ConstellationUnlocks = new bool[FileSystem.ConstellationLength];
 			CostumeUnlocks [0] = true;
 		}
 
