@@ -412,17 +412,17 @@ namespace RunawayDuffy
 				ToJson();
 			}
 
-			public void SetUnlock( bool unlock, int count )
+			public void SetUnlock( bool unlock, int constellation )
 			{
 				FromJson();
-				Unlocks [count] = unlock;
+				Unlocks [constellation] = unlock;
 				ToJson();
 			}
 
-			public bool GetUnlock( int count )
+			public bool GetUnlock( int constellation )
 			{
 				FromJson();
-				return Unlocks [count];
+				return Unlocks [constellation];
 			}
 
 			void ToJson()
