@@ -522,8 +522,7 @@ namespace RunawayDuffy
 
         public TimeSpan GetTimeSpanPopUpAdTimer()
         {
-            var delta = DateTime.Now - PlayData.PopUpAdTimer;
-            return delta;
+            return DateTime.Now - PlayData.PopUpAdTimer;
         }
         public void SetTimeSpanPopUpAdTimer()
         {
@@ -535,8 +534,7 @@ namespace RunawayDuffy
 
         public TimeSpan GetTimeSpanPresentTimer()
         {
-            var delta = DateTime.Now - PlayData.PresentTimer;
-            return delta;
+            return DateTime.Now - PlayData.PresentTimer;
         }
         public void SetTimeSpanPresentTimer()
         {
@@ -548,8 +546,7 @@ namespace RunawayDuffy
 
         public TimeSpan GetTimeSpanRewardedAdTimer()
         {
-            var delta = DateTime.Now - PlayData.RewardedAdTimer;
-            return delta;
+            return DateTime.Now - PlayData.RewardedAdTimer;
         }
         public void SetTimeSpanRewardedAdTimer()
         {
@@ -561,8 +558,7 @@ namespace RunawayDuffy
 
         public TimeSpan GetTimeSpanQuestTimer()
         {
-            var delta = DateTime.Now - PlayData.QuestTimer;
-            return delta;
+            return DateTime.Now - PlayData.QuestTimer;
         }
         public void SetTimeSpanQuestTimer()
         {
