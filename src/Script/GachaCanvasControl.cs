@@ -25,7 +25,7 @@ namespace RunawayDuffy
         /// </summary>
         public static void CallGachaMachine(SceneCategory prevScene)
         {
-            if (prevScene != SceneCategory.Gacha && prevScene != SceneCategory.Gacha)
+            if (prevScene != SceneCategory.Gacha)
             {
                 PreviousScene = prevScene;
             }
