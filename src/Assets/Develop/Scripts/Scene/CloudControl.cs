@@ -163,9 +163,7 @@ namespace RunawayDuffy
 
 		private void Start()
 		{
-			var adBanner = GameObject.FindObjectOfType<AdmobBannerControl>();
-
-			adBanner.ShowBanner();
+			GameObject.FindObjectOfType<AdmobBannerControl>().ShowBanner();
 
 			Singleton<PlayService>.Instance.OnCompleteToCreateNewData = () =>
 			{
