@@ -128,13 +128,13 @@ namespace RunawayDuffy
             {
                 thornObj            = null;
                 if( CostumeAssetLoader.Instance.Costume == CostumeCategory.Gold )
-                    thornObj = Instantiate(thornEffects[1], Top, Quaternion.identity) as GameObject;
+                    thornObj = Instantiate(thornEffects[1], Top, Quaternion.identity);
                 else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.Mechanic )
-                    thornObj = Instantiate(thornEffects[2], Top, Quaternion.identity) as GameObject;
+                    thornObj = Instantiate(thornEffects[2], Top, Quaternion.identity);
                 else if( CostumeAssetLoader.Instance.Costume == CostumeCategory.TV || CostumeAssetLoader.Instance.Costume == CostumeCategory.Retro )
-                    thornObj = Instantiate(thornEffects[3], Top, Quaternion.identity) as GameObject;
+                    thornObj = Instantiate(thornEffects[3], Top, Quaternion.identity);
                 else
-                    thornObj = Instantiate(thornEffects[0], Top, Quaternion.identity) as GameObject;
+                    thornObj = Instantiate(thornEffects[0], Top, Quaternion.identity);
                 
                 thornObj.transform.SetParent(transform);
 

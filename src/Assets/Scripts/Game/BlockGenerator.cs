@@ -167,7 +167,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateStartBlock() {
-            GameObject block = Instantiate(blocks[15]) as GameObject;
+            GameObject block = Instantiate(blocks[15]);
             block.transform.SetParent(transform);
             block.GetComponent<StartBlock>().SetInitialPosition();
 
@@ -181,7 +181,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateBlock(BlockData blockInfo) {
-            GameObject block = Instantiate(blocks[blockInfo.BlockType]) as GameObject;
+            GameObject block = Instantiate(blocks[blockInfo.BlockType]);
             block.transform.SetParent(transform);
             block.GetComponent<Block>().Behavior = (Block.BehaviorCategory)blockInfo.Behaviour;
             block.GetComponent<Block>().Speed = blockInfo.Speed;
@@ -194,7 +194,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateFakeBlock(float speed) {
-            GameObject block = Instantiate(blocks[8]) as GameObject;
+            GameObject block = Instantiate(blocks[8]);
             block.transform.SetParent(transform);
             block.GetComponent<Block>().Behavior = Block.BehaviorCategory.Up;
             block.GetComponent<Block>().Speed = speed;
@@ -206,7 +206,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateGoldBlock(float speed) {
-            GameObject block = Instantiate(blocks[2]) as GameObject;
+            GameObject block = Instantiate(blocks[2]);
             block.transform.SetParent(transform);
             block.GetComponent<Block>().Behavior = Block.BehaviorCategory.Up;
             block.GetComponent<Block>().Speed = speed;

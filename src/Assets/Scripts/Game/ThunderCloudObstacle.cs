@@ -47,7 +47,7 @@ namespace RunawayDuffy {
                 thunderSoundTransform.GetComponent<AudioSource>().Play();
 
                 if (innerRange) {
-                    GameObject cloneObj = Instantiate(thunderBolt) as GameObject;
+                    GameObject cloneObj = Instantiate(thunderBolt);
                     cloneObj.transform.SetParent(transform);
                     cloneObj.transform.position = DuffyController.Transform.position;
                     thundereBoltSystem = cloneObj.GetComponent<ParticleSystemRenderer>();
@@ -56,14 +56,14 @@ namespace RunawayDuffy {
 
                     yield return new WaitForSeconds(0.1f);
 
-                    GameObject shockEffObj = Instantiate(shockEffct) as GameObject;
+                    GameObject shockEffObj = Instantiate(shockEffct);
                     shockEffObj.transform.SetParent(transform);
                     shockEffObj.transform.position = DuffyController.Transform.position;
 
                     DuffyController.Instance.Wound = DuffyController.DamageCategory.Thunder;
                 }
                 else {
-                    GameObject cloneObj = Instantiate(thunderBoltIdle) as GameObject;
+                    GameObject cloneObj = Instantiate(thunderBoltIdle);
                     cloneObj.transform.SetParent(transform);
                     cloneObj.transform.position = new Vector3(transform.position.x, transform.position.y - 20, 0);
                 }

@@ -130,7 +130,7 @@ namespace RunawayDuffy
                         .OnComplete(
                         () =>
                         {
-                            GameObject clone = Instantiate(disappearEffect, goal, Quaternion.identity) as GameObject;
+                            GameObject clone = Instantiate(disappearEffect, goal, Quaternion.identity);
                             clone.transform.localPosition = new Vector3(clone.transform.localPosition.x, clone.transform.localPosition.y, 0f);
                             clone.transform.localScale = Vector3.one;
                         }

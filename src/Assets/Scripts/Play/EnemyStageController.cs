@@ -72,7 +72,7 @@ namespace RunawayDuffy
              {
                  Transform.DOScale(Vector3.zero, FLIGHTTIME).SetEase(Ease.InQuad).OnComplete(() =>
                 {
-                    GameObject go = Instantiate(disappearEffect, goal, Quaternion.identity) as GameObject;
+                    GameObject go = Instantiate(disappearEffect, goal, Quaternion.identity);
                     go.transform.localPosition = new Vector3(go.transform.localPosition.x, go.transform.localPosition.y, 0.0f);
                     go.transform.localScale = Vector3.one;
                 });

@@ -86,7 +86,7 @@ namespace RunawayDuffy
                     break;
             }
             // instantiate object
-            var go = Object.Instantiate(obstaclePrefabs[(int)cat]) as GameObject;
+            var go = Object.Instantiate(obstaclePrefabs[(int)cat]);
             // cache value
             go.GetComponent<Obstacle>().Type = cat;
             // set position
@@ -163,7 +163,7 @@ namespace RunawayDuffy
                 }
             }
             // Instantiate object
-            var go = Object.Instantiate(obstaclePrefabs[(int)cat]) as GameObject;
+            var go = Object.Instantiate(obstaclePrefabs[(int)cat]);
             // cache value
             go.GetComponent<Obstacle>().Type = cat;
             // set position
@@ -245,7 +245,7 @@ namespace RunawayDuffy
             {
                 if (stageData.TopObstacle[i] == -1)
                     continue;
-                var cloneObj = Instantiate(obstaclePrefabs[stageData.TopObstacle[i]]) as GameObject;
+                var cloneObj = Instantiate(obstaclePrefabs[stageData.TopObstacle[i]]);
                 cloneObj.GetComponent<Obstacle>().Type = (ObstacleCategory)stageData.TopObstacle[i];
                 cloneObj.transform.SetParent(transform);
                 cloneObj.transform.position = new Vector3(BlockGenerator.Instance.FirstBlock.Top.x + i * BlockGenerator.Instance.FirstBlock.Width, stageData.TopObstaclePos[i], 0f);
@@ -258,7 +258,7 @@ namespace RunawayDuffy
             {
                 if (stageData.BottomObstacle[i] == -1)
                     continue;
-                var cloneObj = Instantiate(obstaclePrefabs[stageData.BottomObstacle[i]]) as GameObject;
+                var cloneObj = Instantiate(obstaclePrefabs[stageData.BottomObstacle[i]]);
                 cloneObj.GetComponent<Obstacle>().Type = (ObstacleCategory)stageData.BottomObstacle[i];
                 cloneObj.transform.SetParent(transform);
                 cloneObj.transform.position = new Vector3(BlockGenerator.Instance.FirstBlock.Top.x + i * BlockGenerator.Instance.FirstBlock.Width, stageData.BottomObstaclePos[i] + -14.4f, 0f);

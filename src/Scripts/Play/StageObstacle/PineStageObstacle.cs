@@ -50,7 +50,7 @@ namespace RunawayDuffy {
     IEnumerator Sparkle() {
       yield return new WaitForSeconds(UnityEngine.Random.Range(1f, 5f));
       while (true) {
-        GameObject cloneObj = (GameObject)GameObject.Instantiate(sharpEffect);
+        GameObject cloneObj = GameObject.Instantiate(sharpEffect);
         cloneObj.transform.position = sharpEffectPoint.position;
         yield return new WaitForSeconds(UnityEngine.Random.Range(2f, 5f));
       }

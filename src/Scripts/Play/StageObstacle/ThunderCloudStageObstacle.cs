@@ -43,19 +43,19 @@ namespace RunawayDuffy {
 			while (true) {
 				thunderSoundTransform.GetComponent<AudioSource>().Play();
         if (innerRange) {
-          GameObject cloneObj = (GameObject)GameObject.Instantiate(thunderBolt);
+          GameObject cloneObj = GameObject.Instantiate(thunderBolt);
           cloneObj.transform.SetParent(transform);
           cloneObj.transform.position = SoldeTro.MonoSingleton<DuffyStageController>.Transform.position;
           thundereBoltSystem = cloneObj.GetComponent<ParticleSystemRenderer>();
           thundereBoltSystem.renderMode = ParticleSystemRenderMode.Stretch;
           thundereBoltSystem.lengthScale = Mathf.Abs(transform.position.y - cloneObj.transform.position.y);
           yield return new WaitForSeconds(0.1f);
-          GameObject shockEffObj = (GameObject)GameObject.Instantiate(shockEffct);
+          GameObject shockEffObj = GameObject.Instantiate(shockEffct);
           shockEffObj.transform.SetParent(transform);
           shockEffObj.transform.position = SoldeTro.MonoSingleton<DuffyStageController>.Transform.position;
           SoldeTro.MonoSingleton<DuffyStageController>.Instance.Wound = DuffyStageController.DamageCategory.Thunder;
         } else {
-          GameObject cloneObj = (GameObject)GameObject.Instantiate(thunderBoltIdle);
+          GameObject cloneObj = GameObject.Instantiate(thunderBoltIdle);
           cloneObj.transform.SetParent(transform);
           cloneObj.transform.position = new Vector3(transform.position.x, transform.position.y - 20f, 0f);
         }

@@ -176,7 +176,7 @@ namespace RunawayDuffy
 		{
 			for (int i = 0; i < Rank; i++)
 			{
-				GameObject cloneStar = Instantiate(flyingStar, rankTransform[i].position, Quaternion.identity) as GameObject;
+				GameObject cloneStar = Instantiate(flyingStar, rankTransform[i].position, Quaternion.identity);
 				cloneStar.transform.SetParent(this.transform.parent);
 				cloneStar.transform.transform.localScale = Vector3.one;
 
