@@ -66,7 +66,7 @@ namespace RunawayDuffy
 
             base.Awake();
 
-            SetBirdType();
+            SetSpinType();
 
             spriteRenderer.sprite = Sprites[0];
             
@@ -84,7 +84,7 @@ namespace RunawayDuffy
                                                 };
         }
 
-        private void SetBirdType ()
+        private void SetSpinType ()
         {
             switch (safeSide)
             {

@@ -76,7 +76,7 @@ namespace RunawayDuffy
             spinBlockTrigger = childTransform.GetComponent<SpinBlockTrigger>();
 
             base.Awake();
-            SetBirdType();
+            SetSpinType();
 
             spriteRenderer.sprite = Sprites[0];
 
@@ -103,7 +103,7 @@ namespace RunawayDuffy
             };
         }
 
-        private void SetBirdType()
+        private void SetSpinType()
         {
             switch (safeSide)
             {
