@@ -206,7 +206,7 @@ namespace RunawayDuffy
                 if (i > 0)
                 {
                     blockObj.transform.position = new Vector3(stageWidth + blockObj.GetComponent<Block>().HalfWidth, 0, 0);
-                    if (stageData.BlockType[i] != 8)
+                    if (stageData.BlockType[i] != (int)BlockCategory.Fake)
                     {
                         stageWidth += blockObj.GetComponent<Block>().Width;
                     }
@@ -220,7 +220,7 @@ namespace RunawayDuffy
 
 
 
-                if (stageData.BlockType[i] == 15) // Start Stage Block
+                if (stageData.BlockType[i] == (int)BlockCategory.Start) // Start Stage Block
                 {
                     blockObj.GetComponent<StartStageBlock>().SetTopPositonY(stageData.Param[i]);
                     blockObj.GetComponent<StartStageBlock>().State = Block.BlockState.Fixed;
@@ -228,7 +228,7 @@ namespace RunawayDuffy
                     continue;
                 }
 
-                if (stageData.BlockType[i] == 16) // 고정
+                if (stageData.BlockType[i] == (int)BlockCategory.Static) // 고정
                 {
                     blockObj.GetComponent<StaticStageBlock>().SetTopPositonY(stageData.Param[i]);
                     blockObj.GetComponent<StaticStageBlock>().State = Block.BlockState.Fixed;

@@ -167,7 +167,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateStartBlock() {
-            GameObject block = Instantiate(blocks[15]);
+            GameObject block = Instantiate(blocks[(int)BlockCategory.Start]);
             block.transform.SetParent(transform);
             block.GetComponent<StartBlock>().SetInitialPosition();
 
@@ -194,7 +194,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateFakeBlock(float speed) {
-            GameObject block = Instantiate(blocks[8]);
+            GameObject block = Instantiate(blocks[(int)BlockCategory.Fake]);
             block.transform.SetParent(transform);
             block.GetComponent<Block>().Behavior = Block.BehaviorCategory.Up;
             block.GetComponent<Block>().Speed = speed;
@@ -206,7 +206,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateGoldBlock(float speed) {
-            GameObject block = Instantiate(blocks[2]);
+            GameObject block = Instantiate(blocks[(int)BlockCategory.BirdGold]);
             block.transform.SetParent(transform);
             block.GetComponent<Block>().Behavior = Block.BehaviorCategory.Up;
             block.GetComponent<Block>().Speed = speed;
@@ -428,7 +428,7 @@ namespace RunawayDuffy {
             currentGoldChance = 0.05f;
 
             int num = Random.Range(0, 3) + 5;
-            CreateDecayBlockData((int)currentBlockType, 2, currentBlockSpeed, num, 0.2f);
+            CreateDecayBlockData((int)currentBlockType, (int)Block.BehaviorCategory.UpDown, currentBlockSpeed, num, 0.2f);
         }
 
         void FillDecayFastMoveBlocks() {
@@ -439,7 +439,7 @@ namespace RunawayDuffy {
             currentGoldChance = 0.05f;
 
             int num = Random.Range(0, 3) + 5;
-            CreateDecayBlockData((int)currentBlockType, 2, currentBlockSpeed, num, 0.5f);
+            CreateDecayBlockData((int)currentBlockType, (int)Block.BehaviorCategory.UpDown, currentBlockSpeed, num, 0.5f);
         }
 
         void FillDecayFastDecayBlocks() {
@@ -450,7 +450,7 @@ namespace RunawayDuffy {
             currentGoldChance = 0.05f;
 
             int num = Random.Range(0, 3) + 5;
-            CreateDecayBlockData((int)currentBlockType, 2, currentBlockSpeed, num, 0.2f);
+            CreateDecayBlockData((int)currentBlockType, (int)Block.BehaviorCategory.UpDown, currentBlockSpeed, num, 0.2f);
         }
 
         void FillDecayManyFakeBlocks() {
@@ -461,7 +461,7 @@ namespace RunawayDuffy {
             currentGoldChance = 0.1f;
 
             int num = Random.Range(0, 3) + 5;
-            CreateDecayBlockData((int)currentBlockType, 2, currentBlockSpeed, num, 0.5f);
+            CreateDecayBlockData((int)currentBlockType, (int)Block.BehaviorCategory.UpDown, currentBlockSpeed, num, 0.5f);
         }
 
         void FillDecayGoldBlocks() {
