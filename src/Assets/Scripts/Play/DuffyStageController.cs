@@ -1249,7 +1249,7 @@ namespace RunawayDuffy
                     StoryControl.CallStory(StoryControl.StoryCallType.PostPlayCall, storyID);
                 }
                 // 튜토리얼 일 경우
-                else if (FileSystem.FileData.ProgressedStage <= 3)
+                else if (FileSystem.FileData.ProgressedStage <= PlayControl.MaxTutorialStage)
                 {
                     ResultControl.CallPanel(ResultControl.PanelCategory.TutorialSuccess);
                 }
@@ -1260,7 +1260,7 @@ namespace RunawayDuffy
                 }
             }
             // 실패이고 튜토리얼 일 경우
-            else if (FileSystem.FileData.ProgressedStage <= 3)
+            else if (FileSystem.FileData.ProgressedStage <= PlayControl.MaxTutorialStage)
             {
                 ResultControl.CallPanel(ResultControl.PanelCategory.TutorialFail);
             }
