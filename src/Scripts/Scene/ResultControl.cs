@@ -359,10 +359,10 @@ namespace RunawayDuffy
             {
                 if(LocalFileSystem<FileSystem, GameData>.FileData.CurrentStage == 8)
                 {
-                    if(LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(0) == -1)
+                    if(LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.Mountain) == -1)
                     {
                         messageCategory = MessagePanelControl.MessageCategory.Mountain;
-                        LocalFileSystem<FileSystem, GameData>.FileData.Challenges.OpenChallenge(0);
+                        LocalFileSystem<FileSystem, GameData>.FileData.Challenges.OpenChallenge((int)BlockGenerator.ChallengeType.Mountain);
                         return messageCategory;
                     }
 
@@ -385,10 +385,10 @@ namespace RunawayDuffy
             {
                 if(LocalFileSystem<FileSystem, GameData>.FileData.CurrentStage == 16)
                 {
-                    if(LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(1) == -1)
+                    if(LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.Cliff) == -1)
                     {
                         messageCategory = MessagePanelControl.MessageCategory.Cliff;
-                        LocalFileSystem<FileSystem, GameData>.FileData.Challenges.OpenChallenge(1);
+                        LocalFileSystem<FileSystem, GameData>.FileData.Challenges.OpenChallenge((int)BlockGenerator.ChallengeType.Cliff);
                         return messageCategory;
                     }
                 }
@@ -400,10 +400,10 @@ namespace RunawayDuffy
             {
                 if(LocalFileSystem<FileSystem, GameData>.FileData.CurrentStage == 24)
                 {
-                    if(LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(2) == -1)
+                    if(LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.BirdForest) == -1)
                     {
                         messageCategory = MessagePanelControl.MessageCategory.BirdForest;
-                        LocalFileSystem<FileSystem, GameData>.FileData.Challenges.OpenChallenge(2);
+                        LocalFileSystem<FileSystem, GameData>.FileData.Challenges.OpenChallenge((int)BlockGenerator.ChallengeType.BirdForest);
                         return messageCategory;
                     }
                 }
@@ -446,17 +446,17 @@ namespace RunawayDuffy
                 messageList.Add(MessagePanelControl.MessageCategory.GoldDuffy);
             }
 
-            if(LocalFileSystem<FileSystem,GameData>.FileData.Challenges.GetRecord(2) >= 0)
+            if(LocalFileSystem<FileSystem,GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.BirdForest) >= 0)
             {
                 messageList.Add(MessagePanelControl.MessageCategory.BirdForest);
             }
 
-            if(LocalFileSystem<FileSystem,GameData>.FileData.Challenges.GetRecord(1) >= 0)
+            if(LocalFileSystem<FileSystem,GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.Cliff) >= 0)
             {
                 messageList.Add(MessagePanelControl.MessageCategory.Cliff);
             }
 
-            if(LocalFileSystem<FileSystem,GameData>.FileData.Challenges.GetRecord(0) >= 0)
+            if(LocalFileSystem<FileSystem,GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.Mountain) >= 0)
             {
                 messageList.Add(MessagePanelControl.MessageCategory.Mountain);
             }

@@ -62,7 +62,7 @@ namespace RunawayDuffy
 
         void OnEnable()
         {
-            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(2);
+            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.BirdForest);
 
             if(currentRecord < 0)
             {

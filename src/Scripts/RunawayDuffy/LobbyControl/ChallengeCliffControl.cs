@@ -62,7 +62,7 @@ namespace RunawayDuffy
 
         void OnEnable()
         {
-            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(1);
+            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.Cliff);
             
             if(currentRecord < 0)
             {

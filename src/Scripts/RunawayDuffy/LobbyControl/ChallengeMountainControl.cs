@@ -62,7 +62,7 @@ namespace RunawayDuffy
 
         void OnEnable()
         {
-            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(0);
+            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.Mountain);
             
             if(currentRecord < 0)
             {
