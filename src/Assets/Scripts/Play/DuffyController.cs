@@ -454,10 +454,10 @@ namespace RunawayDuffy
                 State = DuffyState.Idle;
 
                 // 현재 도착한 블럭을 저장한다
-                Block b = MonoSingleton<BlockGenerator>.Instance.CurrentBlock;
+                Block landedBlock = MonoSingleton<BlockGenerator>.Instance.CurrentBlock;
 
                 // 착지시킨다
-                b.Land();
+                landedBlock.Land();
 
                 // 전진했음을 프로그래스 표시한다
                 Progress++;
@@ -1008,8 +1008,8 @@ namespace RunawayDuffy
         private void Climb(float targetHeight, Action complete = null)
         {
             // targetHeight 지점의 높이에 CLIMBSPEED만큼의 속도로 올라간다
-            float changedHeight = (targetHeight - MonoSingleton<DuffyController>.Transform.position.y) / CLIMBSPEED;
-            MonoSingleton<DuffyController>.Transform.DOMoveY(targetHeight, changedHeight)
+            float duration = (targetHeight - MonoSingleton<DuffyController>.Transform.position.y) / CLIMBSPEED;
+            MonoSingleton<DuffyController>.Transform.DOMoveY(targetHeight, duration)
                 .SetEase(Ease.InOutQuad)
                 .OnStart(() =>
                 {
@@ -1039,8 +1039,8 @@ namespace RunawayDuffy
         private void Fall(float targetHeight, Action complete = null)
         {
             // targetHeight 지점까지 FALLSPEED만큼의 속도로 떨어진다
-            float changedHeight = (MonoSingleton<DuffyController>.Transform.position.y - targetHeight) / FALLSPEED;
-            MonoSingleton<DuffyController>.Transform.DOMoveY(targetHeight, changedHeight)
+            float duration = (MonoSingleton<DuffyController>.Transform.position.y - targetHeight) / FALLSPEED;
+            MonoSingleton<DuffyController>.Transform.DOMoveY(targetHeight, duration)
                 .SetEase(Ease.InQuad)
                 .OnStart(() =>
                 {

@@ -416,10 +416,10 @@ namespace RunawayDuffy
                 State = DuffyState.Idle;
 
                 // 현재 도착한 블럭을 저장한다
-                Block b = MonoSingleton<BlockPlayer>.Instance.CurrentBlock;
+                Block landedBlock = MonoSingleton<BlockPlayer>.Instance.CurrentBlock;
 
                 // 착지시킨다
-                b.Land();
+                landedBlock.Land();
 
                 // 전진했음을 프로그래스 표시한다
                 Progress++;
@@ -1060,8 +1060,8 @@ namespace RunawayDuffy
         private void Climb(float targetHeight, Action complete = null)
         {
             // targetHeight 지점의 높이에 CLIMBSPEED만큼의 속도로 올라간다
-            float changedHeight = (targetHeight - MonoSingleton<DuffyStageController>.Transform.position.y) / CLIMBSPEED;
-            MonoSingleton<DuffyStageController>.Transform.DOMoveY(targetHeight, changedHeight)
+            float duration = (targetHeight - MonoSingleton<DuffyStageController>.Transform.position.y) / CLIMBSPEED;
+            MonoSingleton<DuffyStageController>.Transform.DOMoveY(targetHeight, duration)
                 .SetEase(Ease.InOutQuad)
                 .OnStart(() =>
                 {
@@ -1091,8 +1091,8 @@ namespace RunawayDuffy
         private void Fall(float targetHeight, Action complete = null)
         {
             // targetHeight 지점까지 FALLSPEED만큼의 속도로 떨어진다
-            float changedHeight = (MonoSingleton<DuffyStageController>.Transform.position.y - targetHeight) / FALLSPEED;
-            MonoSingleton<DuffyStageController>.Transform.DOMoveY(targetHeight, changedHeight)
+            float duration = (MonoSingleton<DuffyStageController>.Transform.position.y - targetHeight) / FALLSPEED;
+            MonoSingleton<DuffyStageController>.Transform.DOMoveY(targetHeight, duration)
                 .SetEase(Ease.InQuad)
                 .OnStart(() =>
                 {
