@@ -884,7 +884,7 @@ namespace RunawayDuffy
             coinParticleSystem.transform.position = MonoSingleton<BlockPlayer>.Instance.CurrentBlock.LandingPoint;
 
             // 획득 코인 수량에 맞게 팝업시킨다
-            coinParticleSystem.maxParticles = Convert.ToInt32(playCoin + rewardCoin);
+            coinParticleSystem.maxParticles = playCoin + rewardCoin;
             coinParticleSystem.emission.SetBursts(new ParticleSystem.Burst[] { new ParticleSystem.Burst(0, (short)(playCoin + rewardCoin), (short)(playCoin + rewardCoin)) });
             coinParticleSystem.Play();
         }
