@@ -54,7 +54,7 @@ namespace RunawayDuffy
 
         // 도전 모드에는 StageData 가 없어 체력을 고정한다 (LifeProgressPanel 의 105 이하 게이지 폭, 스토리 HP 와 같은 규모)
         private const int MAXLIFE = 100;
-        // 착지 10번마다 별 1개 (원본에 공식이 없어 정한 값, 도전 과제의 ProgressRecord >= 10 과 맞춘다)
+        // 착지 10번마다 별 1개 (도전 과제의 ProgressRecord >= 10 과 맞춘다)
         private const int STARPROGRESS = 10;
         private const float LIFEDECREMENT = 10;
         private const float JUMPPOWER = 1.5f;
