@@ -83,7 +83,7 @@ namespace RunawayDuffy
         /// </summary>
         public void Initialize()
         {
-            DG.Tweening.ShortcutExtensions.DOKill(Transform, false);
+            Transform.DOKill(false);
             movingAmount = -ROAMSPEED;
             transform.localScale = Vector3.one;
             transform.position = new Vector3(DuffyController.Transform.position.x, MapController.Instance.DeadLine);
@@ -105,7 +105,7 @@ namespace RunawayDuffy
             {
                 this.transform.localScale = new Vector3(-1, 1, 1);
             }
-            DG.Tweening.ShortcutExtensions.DOMove(Transform, new Vector3(DuffyController.Transform.position.x, mySnatchHeight), SNATCHDELAY)
+            Transform.DOMove(new Vector3(DuffyController.Transform.position.x, mySnatchHeight), SNATCHDELAY)
                 .SetEase(Ease.OutCubic)
                 .OnComplete(
                 () =>
@@ -122,11 +122,11 @@ namespace RunawayDuffy
         public void FlyAway()
         {
             Vector3 goal = Camera.main.transform.position + new Vector3(0, 6.2f, 0);
-            DG.Tweening.ShortcutExtensions.DOMove(Transform, goal, FLIGHTTIME)
+            Transform.DOMove(goal, FLIGHTTIME)
                 .OnStart(
                 () =>
                 {
-                    DG.Tweening.ShortcutExtensions.DOScale(Transform, Vector3.zero, FLIGHTTIME).SetEase(Ease.InQuad)
+                    Transform.DOScale(Vector3.zero, FLIGHTTIME).SetEase(Ease.InQuad)
                         .OnComplete(
                         () =>
                         {
