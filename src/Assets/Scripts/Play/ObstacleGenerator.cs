@@ -63,26 +63,26 @@ namespace RunawayDuffy
         {
             // Get random obstacle
             ObstacleCategory cat;
-            float x;
+            float height;
             switch (Random.Range(0, 3))
             {
                 case 0:
                     // set category type
                     cat = ObstacleCategory.PineSmall;
                     // get random height between range
-                    x = Random.Range(-16.4f, -14.4f);
+                    height = Random.Range(-16.4f, -14.4f);
                     break;
                 case 1:
                     // set category type
                     cat = ObstacleCategory.PineMiddle;
                     // get random height between range
-                    x = Random.Range(-19.4f, -17.4f);
+                    height = Random.Range(-19.4f, -17.4f);
                     break;
                 default:
                     // set category type
                     cat = ObstacleCategory.PineBig;
                     // get random height between range
-                    x = Random.Range(-21.4f, -19.4f);
+                    height = Random.Range(-21.4f, -19.4f);
                     break;
             }
             // instantiate object
@@ -90,7 +90,7 @@ namespace RunawayDuffy
             // cache value
             go.GetComponent<Obstacle>().Type = cat;
             // set position
-            go.transform.localPosition = new Vector3(bottomObstaclePositionX, x);
+            go.transform.localPosition = new Vector3(bottomObstaclePositionX, height);
             // set as a child
             go.transform.SetParent(transform);
             // add to list
@@ -110,7 +110,7 @@ namespace RunawayDuffy
             // cache current height of duffy
             float duffyHeight = DuffyController.Transform.position.y;
             ObstacleCategory cat;
-            float x;
+            float height;
             // check if startX value is inserted
             if (startX > 0)
             {
@@ -124,22 +124,22 @@ namespace RunawayDuffy
                 if (rand < 0.4f)
                 {
                     cat = ObstacleCategory.RainCloudSolo;
-                    x = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
+                    height = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
                 }
                 else if (rand < 0.7f)
                 {
                     cat = ObstacleCategory.ThunderCloud;
-                    x = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
+                    height = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
                 }
                 else if (rand < 0.9f)
                 {
                     cat = ObstacleCategory.RainCloudTriple;
-                    x = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
+                    height = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
                 }
                 else
                 {
                     cat = ObstacleCategory.RainCloudQuintuple;
-                    x = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
+                    height = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
                 }
             }
             else
@@ -149,17 +149,17 @@ namespace RunawayDuffy
                 if (rand < 0.5f)
                 {
                     cat = ObstacleCategory.RainCloudSolo;
-                    x = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
+                    height = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
                 }
                 else if (rand < 0.9f)
                 {
                     cat = ObstacleCategory.RainCloudTriple;
-                    x = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
+                    height = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
                 }
                 else
                 {
                     cat = ObstacleCategory.RainCloudQuintuple;
-                    x = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
+                    height = Random.Range(duffyHeight + 7.2f, duffyHeight + 10.8f);
                 }
             }
             // Instantiate object
@@ -167,7 +167,7 @@ namespace RunawayDuffy
             // cache value
             go.GetComponent<Obstacle>().Type = cat;
             // set position
-            go.transform.localPosition = new Vector3(topObstaclePositionX, x);
+            go.transform.localPosition = new Vector3(topObstaclePositionX, height);
             // set as a child
             go.transform.SetParent(transform);
             // add to list
@@ -206,10 +206,10 @@ namespace RunawayDuffy
             if (Camera.main.transform.position.x - bottomObstacleList[0].transform.position.x > cameraWidth)
             {
                 // get first obstacle on list
-                var obj = bottomObstacleList[0];
+                var bottomObstacle = bottomObstacleList[0];
                 bottomObstacleList.RemoveAt(0);
                 // Destroy object
-                Destroy(obj);
+                Destroy(bottomObstacle);
                 FillBottomObstacle();
 
                 // Start instantiating top list if condition is right or previous obstacles are out of sight
@@ -228,10 +228,10 @@ namespace RunawayDuffy
                     if (Camera.main.transform.position.x - topObstacleList[0].transform.position.x > cameraWidth)
                     {
                         // get first obstacle on list
-                        var obj2 = topObstacleList[0];
+                        var topObstacle = topObstacleList[0];
                         topObstacleList.RemoveAt(0);
                         // Destroy object
-                        Destroy(obj2);
+                        Destroy(topObstacle);
                         FillTopObstacle();
                     }
                 }
