@@ -157,9 +157,9 @@ namespace RunawayDuffy {
         void Update() {
             for (int i = 0; i < blockList.Count; i++) {
                 if (Camera.main.transform.position.x - blockList[i].TopRight.x > Camera.main.orthographicSize * Screen.width / Screen.height) {
-                    GameObject obj = blockList[i].gameObject;
+                    GameObject blockObj = blockList[i].gameObject;
                     blockList.RemoveAt(i);
-                    Destroy(obj);
+                    Destroy(blockObj);
                 }
                 else if (blockList[i].State == Block.BlockState.Active)
                     blockList[i].UpdateBehavior();
@@ -233,9 +233,9 @@ namespace RunawayDuffy {
 
         void DestoryFakeBlock() {
             Destroy(GameObject.Find("CFXM3_FallingLeaves(Clone)"));
-            GameObject obj = blockList[blockList.Count - 1].gameObject;
+            GameObject blockObj = blockList[blockList.Count - 1].gameObject;
             blockList.RemoveAt(blockList.Count - 1);
-            Destroy(obj);
+            Destroy(blockObj);
         }
 
         void RestoreBlock() {
