@@ -157,9 +157,9 @@ namespace RunawayDuffy {
         void Update() {
             for (int i = 0; i < blockList.Count; i++) {
                 if (Camera.main.transform.position.x - blockList[i].TopRight.x > Camera.main.orthographicSize * Screen.width / Screen.height) {
-                    GameObject obj = blockList[i].gameObject;
+                    GameObject blockObj = blockList[i].gameObject;
                     blockList.RemoveAt(i);
-                    Destroy(obj);
+                    Destroy(blockObj);
                 }
                 else if (blockList[i].State == Block.BlockState.Active)
                     blockList[i].UpdateBehavior();
@@ -167,7 +167,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateStartBlock() {
-            GameObject block = Instantiate(blocks[15]) as GameObject;
+            GameObject block = Instantiate(blocks[(int)BlockCategory.Start]);
             block.transform.SetParent(transform);
             block.GetComponent<StartBlock>().SetInitialPosition();
 
@@ -181,7 +181,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateBlock(BlockData blockInfo) {
-            GameObject block = Instantiate(blocks[blockInfo.BlockType]) as GameObject;
+            GameObject block = Instantiate(blocks[blockInfo.BlockType]);
             block.transform.SetParent(transform);
             block.GetComponent<Block>().Behavior = (Block.BehaviorCategory)blockInfo.Behaviour;
             block.GetComponent<Block>().Speed = blockInfo.Speed;
@@ -194,7 +194,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateFakeBlock(float speed) {
-            GameObject block = Instantiate(blocks[8]) as GameObject;
+            GameObject block = Instantiate(blocks[(int)BlockCategory.Fake]);
             block.transform.SetParent(transform);
             block.GetComponent<Block>().Behavior = Block.BehaviorCategory.Up;
             block.GetComponent<Block>().Speed = speed;
@@ -206,7 +206,7 @@ namespace RunawayDuffy {
         }
 
         void GenerateGoldBlock(float speed) {
-            GameObject block = Instantiate(blocks[2]) as GameObject;
+            GameObject block = Instantiate(blocks[(int)BlockCategory.BirdGold]);
             block.transform.SetParent(transform);
             block.GetComponent<Block>().Behavior = Block.BehaviorCategory.Up;
             block.GetComponent<Block>().Speed = speed;
@@ -233,9 +233,9 @@ namespace RunawayDuffy {
 
         void DestoryFakeBlock() {
             Destroy(GameObject.Find("CFXM3_FallingLeaves(Clone)"));
-            GameObject obj = blockList[blockList.Count - 1].gameObject;
+            GameObject blockObj = blockList[blockList.Count - 1].gameObject;
             blockList.RemoveAt(blockList.Count - 1);
-            Destroy(obj);
+            Destroy(blockObj);
         }
 
         void RestoreBlock() {
@@ -428,7 +428,7 @@ namespace RunawayDuffy {
             currentGoldChance = 0.05f;
 
             int num = Random.Range(0, 3) + 5;
-            CreateDecayBlockData((int)currentBlockType, 2, currentBlockSpeed, num, 0.2f);
+            CreateDecayBlockData((int)currentBlockType, (int)Block.BehaviorCategory.UpDown, currentBlockSpeed, num, 0.2f);
         }
 
         void FillDecayFastMoveBlocks() {
@@ -439,7 +439,7 @@ namespace RunawayDuffy {
             currentGoldChance = 0.05f;
 
             int num = Random.Range(0, 3) + 5;
-            CreateDecayBlockData((int)currentBlockType, 2, currentBlockSpeed, num, 0.5f);
+            CreateDecayBlockData((int)currentBlockType, (int)Block.BehaviorCategory.UpDown, currentBlockSpeed, num, 0.5f);
         }
 
         void FillDecayFastDecayBlocks() {
@@ -450,7 +450,7 @@ namespace RunawayDuffy {
             currentGoldChance = 0.05f;
 
             int num = Random.Range(0, 3) + 5;
-            CreateDecayBlockData((int)currentBlockType, 2, currentBlockSpeed, num, 0.2f);
+            CreateDecayBlockData((int)currentBlockType, (int)Block.BehaviorCategory.UpDown, currentBlockSpeed, num, 0.2f);
         }
 
         void FillDecayManyFakeBlocks() {
@@ -461,7 +461,7 @@ namespace RunawayDuffy {
             currentGoldChance = 0.1f;
 
             int num = Random.Range(0, 3) + 5;
-            CreateDecayBlockData((int)currentBlockType, 2, currentBlockSpeed, num, 0.5f);
+            CreateDecayBlockData((int)currentBlockType, (int)Block.BehaviorCategory.UpDown, currentBlockSpeed, num, 0.5f);
         }
 
         void FillDecayGoldBlocks() {

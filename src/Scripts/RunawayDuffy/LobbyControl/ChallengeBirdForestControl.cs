@@ -6,7 +6,7 @@ namespace RunawayDuffy
     using SoldeTro;
     using Spine.Unity;
 
-    public class ChallengeCliffControl : MonoBehaviour, ISelectorButton
+    public class ChallengeBirdForestControl : MonoBehaviour, ISelectorButton
     {
         int currentRecord;
 
@@ -39,14 +39,14 @@ namespace RunawayDuffy
             gameStartButton = GetComponent<Button>();
             gameStartButton.onClick.AddListener(() =>
             {
-                if(GetComponentInParent<GameSelector>().CurrentItem == 1)
+                if(GetComponentInParent<GameSelector>().CurrentItem == 2)
                 {
                     if(currentRecord >= 0)
                     {
                         startParticleSystem.Play();
 
-                        FXPlayer.Instance.Play(FXCategory.UICliff);
-                        StartCoroutine(Utility.DelayAction(1f, () => { LoadingPlayControl.CallPlayLoading(LoadingPlayControl.PlayType.Cliff); } ));
+                        FXPlayer.Instance.Play(FXCategory.Nightingale);
+                        StartCoroutine(Utility.DelayAction(1f, () => { LoadingPlayControl.CallPlayLoading(LoadingPlayControl.PlayType.BirdForest); } ));
                     }
                     else
                     {
@@ -55,15 +55,15 @@ namespace RunawayDuffy
                 }
                 else
                 {
-                    GetComponentInParent<GameSelector>().ScrollTo(1);
+                    GetComponentInParent<GameSelector>().ScrollTo(2);
                 }
             });
         }
 
         void OnEnable()
         {
-            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(1);
-            
+            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.BirdForest);
+
             if(currentRecord < 0)
             {
                 record.SetActive(false);

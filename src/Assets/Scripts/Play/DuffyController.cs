@@ -54,7 +54,7 @@ namespace RunawayDuffy
 
         // 도전 모드에는 StageData 가 없어 체력을 고정한다 (LifeProgressPanel 의 105 이하 게이지 폭, 스토리 HP 와 같은 규모)
         private const int MAXLIFE = 100;
-        // 착지 10번마다 별 1개 (원본에 공식이 없어 정한 값, 도전 과제의 ProgressRecord >= 10 과 맞춘다)
+        // 착지 10번마다 별 1개 (도전 과제의 ProgressRecord >= 10 과 맞춘다)
         private const int STARPROGRESS = 10;
         private const float LIFEDECREMENT = 10;
         private const float JUMPPOWER = 1.5f;
@@ -454,10 +454,10 @@ namespace RunawayDuffy
                 State = DuffyState.Idle;
 
                 // 현재 도착한 블럭을 저장한다
-                Block b = MonoSingleton<BlockGenerator>.Instance.CurrentBlock;
+                Block landedBlock = MonoSingleton<BlockGenerator>.Instance.CurrentBlock;
 
                 // 착지시킨다
-                b.Land();
+                landedBlock.Land();
 
                 // 전진했음을 프로그래스 표시한다
                 Progress++;
@@ -863,7 +863,7 @@ namespace RunawayDuffy
             coinParticleSystem.transform.position = MonoSingleton<BlockGenerator>.Instance.CurrentBlock.LandingPoint;
 
             // 획득 코인 수량에 맞게 팝업시킨다
-            coinParticleSystem.maxParticles = Convert.ToInt32(playCoin + rewardCoin);
+            coinParticleSystem.maxParticles = playCoin + rewardCoin;
             coinParticleSystem.emission.SetBursts(new ParticleSystem.Burst[] { new ParticleSystem.Burst(0, (short)(playCoin + rewardCoin), (short)(playCoin + rewardCoin)) });
             coinParticleSystem.Play();
         }
@@ -1008,8 +1008,8 @@ namespace RunawayDuffy
         private void Climb(float targetHeight, Action complete = null)
         {
             // targetHeight 지점의 높이에 CLIMBSPEED만큼의 속도로 올라간다
-            float changedHeight = (targetHeight - MonoSingleton<DuffyController>.Transform.position.y) / CLIMBSPEED;
-            MonoSingleton<DuffyController>.Transform.DOMoveY(targetHeight, changedHeight)
+            float duration = (targetHeight - MonoSingleton<DuffyController>.Transform.position.y) / CLIMBSPEED;
+            MonoSingleton<DuffyController>.Transform.DOMoveY(targetHeight, duration)
                 .SetEase(Ease.InOutQuad)
                 .OnStart(() =>
                 {
@@ -1039,8 +1039,8 @@ namespace RunawayDuffy
         private void Fall(float targetHeight, Action complete = null)
         {
             // targetHeight 지점까지 FALLSPEED만큼의 속도로 떨어진다
-            float changedHeight = (MonoSingleton<DuffyController>.Transform.position.y - targetHeight) / FALLSPEED;
-            MonoSingleton<DuffyController>.Transform.DOMoveY(targetHeight, changedHeight)
+            float duration = (MonoSingleton<DuffyController>.Transform.position.y - targetHeight) / FALLSPEED;
+            MonoSingleton<DuffyController>.Transform.DOMoveY(targetHeight, duration)
                 .SetEase(Ease.InQuad)
                 .OnStart(() =>
                 {

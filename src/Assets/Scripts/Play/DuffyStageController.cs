@@ -416,10 +416,10 @@ namespace RunawayDuffy
                 State = DuffyState.Idle;
 
                 // 현재 도착한 블럭을 저장한다
-                Block b = MonoSingleton<BlockPlayer>.Instance.CurrentBlock;
+                Block landedBlock = MonoSingleton<BlockPlayer>.Instance.CurrentBlock;
 
                 // 착지시킨다
-                b.Land();
+                landedBlock.Land();
 
                 // 전진했음을 프로그래스 표시한다
                 Progress++;
@@ -884,7 +884,7 @@ namespace RunawayDuffy
             coinParticleSystem.transform.position = MonoSingleton<BlockPlayer>.Instance.CurrentBlock.LandingPoint;
 
             // 획득 코인 수량에 맞게 팝업시킨다
-            coinParticleSystem.maxParticles = Convert.ToInt32(playCoin + rewardCoin);
+            coinParticleSystem.maxParticles = playCoin + rewardCoin;
             coinParticleSystem.emission.SetBursts(new ParticleSystem.Burst[] { new ParticleSystem.Burst(0, (short)(playCoin + rewardCoin), (short)(playCoin + rewardCoin)) });
             coinParticleSystem.Play();
         }
@@ -1060,8 +1060,8 @@ namespace RunawayDuffy
         private void Climb(float targetHeight, Action complete = null)
         {
             // targetHeight 지점의 높이에 CLIMBSPEED만큼의 속도로 올라간다
-            float changedHeight = (targetHeight - MonoSingleton<DuffyStageController>.Transform.position.y) / CLIMBSPEED;
-            MonoSingleton<DuffyStageController>.Transform.DOMoveY(targetHeight, changedHeight)
+            float duration = (targetHeight - MonoSingleton<DuffyStageController>.Transform.position.y) / CLIMBSPEED;
+            MonoSingleton<DuffyStageController>.Transform.DOMoveY(targetHeight, duration)
                 .SetEase(Ease.InOutQuad)
                 .OnStart(() =>
                 {
@@ -1091,8 +1091,8 @@ namespace RunawayDuffy
         private void Fall(float targetHeight, Action complete = null)
         {
             // targetHeight 지점까지 FALLSPEED만큼의 속도로 떨어진다
-            float changedHeight = (MonoSingleton<DuffyStageController>.Transform.position.y - targetHeight) / FALLSPEED;
-            MonoSingleton<DuffyStageController>.Transform.DOMoveY(targetHeight, changedHeight)
+            float duration = (MonoSingleton<DuffyStageController>.Transform.position.y - targetHeight) / FALLSPEED;
+            MonoSingleton<DuffyStageController>.Transform.DOMoveY(targetHeight, duration)
                 .SetEase(Ease.InQuad)
                 .OnStart(() =>
                 {
@@ -1249,7 +1249,7 @@ namespace RunawayDuffy
                     StoryControl.CallStory(StoryControl.StoryCallType.PostPlayCall, storyID);
                 }
                 // 튜토리얼 일 경우
-                else if (FileSystem.FileData.ProgressedStage <= 3)
+                else if (FileSystem.FileData.ProgressedStage <= PlayControl.MaxTutorialStage)
                 {
                     ResultControl.CallPanel(ResultControl.PanelCategory.TutorialSuccess);
                 }
@@ -1260,7 +1260,7 @@ namespace RunawayDuffy
                 }
             }
             // 실패이고 튜토리얼 일 경우
-            else if (FileSystem.FileData.ProgressedStage <= 3)
+            else if (FileSystem.FileData.ProgressedStage <= PlayControl.MaxTutorialStage)
             {
                 ResultControl.CallPanel(ResultControl.PanelCategory.TutorialFail);
             }

@@ -6,7 +6,7 @@ namespace RunawayDuffy
     using SoldeTro;
     using Spine.Unity;
 
-    public class ChallengeBirdForestControl : MonoBehaviour, ISelectorButton
+    public class ChallengeCliffControl : MonoBehaviour, ISelectorButton
     {
         int currentRecord;
 
@@ -39,14 +39,14 @@ namespace RunawayDuffy
             gameStartButton = GetComponent<Button>();
             gameStartButton.onClick.AddListener(() =>
             {
-                if(GetComponentInParent<GameSelector>().CurrentItem == 2)
+                if(GetComponentInParent<GameSelector>().CurrentItem == 1)
                 {
                     if(currentRecord >= 0)
                     {
                         startParticleSystem.Play();
 
-                        FXPlayer.Instance.Play(FXCategory.Nightingale);
-                        StartCoroutine(Utility.DelayAction(1f, () => { LoadingPlayControl.CallPlayLoading(LoadingPlayControl.PlayType.BirdForest); } ));
+                        FXPlayer.Instance.Play(FXCategory.UICliff);
+                        StartCoroutine(Utility.DelayAction(1f, () => { LoadingPlayControl.CallPlayLoading(LoadingPlayControl.PlayType.Cliff); } ));
                     }
                     else
                     {
@@ -55,15 +55,15 @@ namespace RunawayDuffy
                 }
                 else
                 {
-                    GetComponentInParent<GameSelector>().ScrollTo(2);
+                    GetComponentInParent<GameSelector>().ScrollTo(1);
                 }
             });
         }
 
         void OnEnable()
         {
-            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord(2);
-
+            currentRecord = LocalFileSystem<FileSystem, GameData>.FileData.Challenges.GetRecord((int)BlockGenerator.ChallengeType.Cliff);
+            
             if(currentRecord < 0)
             {
                 record.SetActive(false);
