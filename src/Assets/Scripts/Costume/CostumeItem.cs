@@ -27,7 +27,7 @@ namespace RunawayDuffy
         [SerializeField]
         private bool unlock = false;
         private int jumpSound = 0;
-        private int prefectSound = 0;
+        private int perfectSound = 0;
         private int perfectEffect = 0;
 
         private int id;
@@ -39,7 +39,7 @@ namespace RunawayDuffy
 
         private bool jumpLock = false;
 
-        CostumeAsset costuneAsset = null;
+        CostumeAsset costumeAsset = null;
 
         float jumpDuration = 0.75f;
 
@@ -150,7 +150,7 @@ namespace RunawayDuffy
             }
             StopAllCoroutines();
 
-            FXPlayer.Instance.Play(costuneAsset.JumpSound);
+            FXPlayer.Instance.Play(costumeAsset.JumpSound);
             costumeSkeletonGraphic.AnimationState.SetAnimation(0, "Jump", false).TimeScale = 1.0f / jumpDuration;
             costumeSkeletonGraphic.AnimationState.AddAnimation(0, "Idle", true, 0).TimeScale = 1.0f;
             Vector2 current = costumeSkeletonGraphic.GetComponent<RectTransform>().anchoredPosition;
@@ -167,7 +167,7 @@ namespace RunawayDuffy
 
         IEnumerator PopJumpEffect()
         {
-            GameObject jumpEffect = Instantiate(costuneAsset.JumpEffect) as GameObject;
+            GameObject jumpEffect = Instantiate(costumeAsset.JumpEffect) as GameObject;
             jumpEffect.GetComponent<ParticleSystem>().Play();
             yield return new WaitForSeconds(1.0f);
             Destroy(jumpEffect);
@@ -193,7 +193,7 @@ namespace RunawayDuffy
             blockImage = transform.FindChild("Block").GetComponentsInChildren<Image>();
             nameString = transform.FindChild("Name").GetComponent<LanguageString>();
 
-            costuneAsset = GetComponent<CostumeAsset>();
+            costumeAsset = GetComponent<CostumeAsset>();
         }
 
         private void OnEnable()
