@@ -76,9 +76,9 @@ namespace RunawayDuffy
             return costumeMaterials[state];
         }
 
-        public Material GetBlockMaterial(bool tf)
+        public Material GetBlockMaterial(bool unlock)
         {
-            if (tf)
+            if (unlock)
             {
                 return blockMaterials[0];
             }
@@ -125,8 +125,8 @@ namespace RunawayDuffy
                 costumeDictionary.Add(category, transform.Find(category.ToString()).gameObject);
 
                 CostumeData data = CostumeDatabase.Select(category);
-                bool tf = LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock(i);
-                costumeDictionary[category].GetComponent<CostumeItem>().SetData(data, tf);
+                bool unlock = LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock(i);
+                costumeDictionary[category].GetComponent<CostumeItem>().SetData(data, unlock);
             }
         }
 
@@ -170,9 +170,9 @@ namespace RunawayDuffy
             CurrentItem = SelectedItem;
         }
 
-        void ScrollTo(int costumeID)
+        void ScrollTo(int costumeNumber)
         {
-            int difference = CurrentItem - costumeID;
+            int difference = CurrentItem - costumeNumber;
             if (difference > 0)
             {
                 for (int i = 0; i < difference; i++)
