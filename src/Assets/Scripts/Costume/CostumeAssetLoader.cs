@@ -37,9 +37,7 @@ namespace RunawayDuffy
 
         private void Start()
         {
-            string Asset = Costume.ToString();
-            int AssetIndex = (int)Costume;
-            string path = string.Format("SkeletonAnimation/C{0:D3}_{1}", AssetIndex, Asset);
+            string path = string.Format("SkeletonAnimation/C{0:D3}_{1}", (int)Costume, Costume.ToString());
             GameObject instance = Instantiate(Resources.Load(path)) as GameObject;
             instance.transform.SetParent(transform);
             instance.transform.localPosition = Vector3.zero;
