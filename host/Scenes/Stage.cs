@@ -126,7 +126,7 @@ namespace RunawayDuffy.Host
                 Message(message, "FaceBook", typeof(MessageFacebookButtonAction), "RESULT_FacebookTitle"),
                 Message(message, "TVDuffy", typeof(MessageTVButtonAction), "RESULT_TVDuffyTitle"),
                 Message(message, "MechanicDuffy", typeof(MessageMechanicButtonAction), "RESULT_MechanicDuffyTitle"),
-                Message(message, "GoldDuffy", typeof(RunawayDuffy.MessageGoldButtonAction), "RESULT_GoldDuffyTitle"),
+                Message(message, "GoldDuffy", typeof(MessageGoldButtonAction), "RESULT_GoldDuffyTitle"),
                 Message(message, "Mountain", typeof(MessageMountainButtonAction), "RESULT_MountainTitle"),
                 Message(message, "Cliff", typeof(MessageCliffButtonAction), "RESULT_CliffTitle"),
                 Message(message, "BirdForest", typeof(MessageBirdForestButtonAction), "RESULT_BirdForestTitle"),

@@ -2,7 +2,7 @@ using UnityEngine;
 using SoldeTro;
 using DG.Tweening;
 
-namespace RunawayDuffy.RunawayDuffy
+namespace RunawayDuffy
 {
     [RequireComponent(typeof(UIAnimScaleIdle))]
     public class MessageGoldButtonAction : ButtonAction
