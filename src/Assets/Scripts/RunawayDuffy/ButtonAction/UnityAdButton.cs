@@ -70,9 +70,7 @@ namespace RunawayDuffy
             }
         }
 
-        public
-
-        void ShowAd()
+        public void ShowAd()
         {
             if (Advertisement.IsReady() && IsTimeOver()) {
                 Advertisement.Show("rewardedVideo", new ShowOptions() { resultCallback = HandleAdResult });
