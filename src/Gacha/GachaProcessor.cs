@@ -10,9 +10,9 @@ namespace RunawayDuffy
         public const int WINTER_COST = 300;
         public const int HALLOWEEN_COST = 500;
 
-        private const float PROBAILITY_RANK1 = 0.6f;
-        private const float PROBAILITY_RANK2 = 0.39f;
-        private const float PROBAILITY_RANK3 = 0.01f;
+        private const float PROBABILITY_RANK1 = 0.6f;
+        private const float PROBABILITY_RANK2 = 0.39f;
+        private const float PROBABILITY_RANK3 = 0.01f;
 
         public static bool IsEnoughCoin(GachaMachineType type = GachaMachineType.Default)
         {
@@ -50,15 +50,15 @@ namespace RunawayDuffy
         {
             Random.InitState(System.Environment.TickCount);
             float point = Random.value;
-            if (point >= 0 && point < PROBAILITY_RANK1)
+            if (point >= 0 && point < PROBABILITY_RANK1)
             {
                 return GetItemRank1();
             }
-            else if (point >= PROBAILITY_RANK1 && point < (PROBAILITY_RANK1 + PROBAILITY_RANK2))
+            else if (point >= PROBABILITY_RANK1 && point < (PROBABILITY_RANK1 + PROBABILITY_RANK2))
             {
                 return GetItemRank2();
             }
-            else if (point >= (PROBAILITY_RANK1 + PROBAILITY_RANK2) && point < (PROBAILITY_RANK1 + PROBAILITY_RANK2 + PROBAILITY_RANK3))
+            else if (point >= (PROBABILITY_RANK1 + PROBABILITY_RANK2) && point < (PROBABILITY_RANK1 + PROBABILITY_RANK2 + PROBABILITY_RANK3))
             {
                 return GetItemRank3();
             }
