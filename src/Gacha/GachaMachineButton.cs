@@ -74,7 +74,7 @@ namespace RunawayDuffy
             });
         }
 
-        private int GetCachaCost(GachaMachineType machineType)
+        private int GetGachaCost(GachaMachineType machineType)
         {
             switch (machineType)
             {
@@ -111,7 +111,7 @@ namespace RunawayDuffy
 
         private void Start()
         {
-            numberOfCoin.text = GetCachaCost(gachaMachineType).ToString();
+            numberOfCoin.text = GetGachaCost(gachaMachineType).ToString();
             if (GachaProcessor.IsEnoughCoin(gachaMachineType))
             {
                 machineSkeletonGraphic.material = activeMaterial;
