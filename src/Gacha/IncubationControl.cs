@@ -16,7 +16,7 @@ namespace RunawayDuffy
         private GameObject ball;
         private EggCategory eggType;
         private GameObject leftBall, rightBall;
-        private int noStar;
+        private int starCount;
 
         [SerializeField]
         private GameObject[] eggBalls;
@@ -145,8 +145,8 @@ namespace RunawayDuffy
             ball.GetComponent<RectTransform>().DOAnchorPosY(0f, 1f);
             costumeName.GetComponent<LanguageString>().StringKey = costume.NameKey;
             costumeName.GetComponent<RectTransform>().localScale = Vector3.zero;
-            noStar = costume.Star;
-            costumeStar.GetComponentInChildren<Text>().text = "x " + noStar.ToString();
+            starCount = costume.Star;
+            costumeStar.GetComponentInChildren<Text>().text = "x " + starCount.ToString();
             costumeStar.SetActive(false);
             StartCoroutine(EggOpen(costume));
             gachaButton.SetActive(false);
@@ -181,7 +181,7 @@ namespace RunawayDuffy
             CountStar();
         }
 
-        private IEnumerator ShootStart(int number)
+        private IEnumerator ShootStars(int number)
         {
             for (int i = 0; i < number; ++i)
             {
@@ -198,14 +198,14 @@ namespace RunawayDuffy
         {
             Text starText = starPanel.GetComponent<StarPanelControl>().GetComponentInChildren<Text>();
             int oldStar = LocalFileSystem<FileSystem, GameData>.FileData.Star;
-            LocalFileSystem<FileSystem, GameData>.FileData.Star += noStar;
-            int countingStar = Mathf.Min(noStar, 25);
+            LocalFileSystem<FileSystem, GameData>.FileData.Star += starCount;
+            int countingStar = Mathf.Min(starCount, 25);
             float countingDuration = OneStarCountingDuration * countingStar;
             int stars = oldStar;
             DOTween.To(() => stars, x => stars = x, LocalFileSystem<FileSystem, GameData>.FileData.Star, countingDuration)
                 .OnStart(() =>
                 {
-                    StartCoroutine(ShootStart(countingStar));
+                    StartCoroutine(ShootStars(countingStar));
                 })
                 .OnUpdate(() =>
                 {
