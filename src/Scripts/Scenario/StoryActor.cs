@@ -46,7 +46,7 @@ namespace RunawayDuffy
             rectTransform.anchoredPosition = targetPosition;
         }
 
-        public void Move(Vector3 targetPosition, float duration = 0.5f, float ease = 2)
+        public void Move(Vector3 targetPosition, float duration = 0.5f, float timeScale = 2)
         {
             Vector3[] path =          
                { new Vector3(rectTransform.anchoredPosition.x, rectTransform.anchoredPosition.y, 0),
@@ -56,7 +56,7 @@ namespace RunawayDuffy
 
             rectTransform.DOLocalPath(path, duration, PathType.CatmullRom, PathMode.Full3D);
            
-            skeletonGraphic.AnimationState.TimeScale = ease;
+            skeletonGraphic.AnimationState.TimeScale = timeScale;
             skeletonGraphic.AnimationState.SetAnimation(0, "Jump", false);
         }
 

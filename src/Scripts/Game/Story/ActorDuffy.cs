@@ -55,7 +55,7 @@ namespace RunawayDuffy
         public void Jump(Vector2 targetPosition)
         {
             Vector3 destination = new Vector3(targetPosition.x, targetPosition.y, 0);
-            this.Move(destination, duration: 0.5f, ease: 2);
+            this.Move(destination, duration: 0.5f, timeScale: 2);
         }
 
         public void Walk(ActorDirection direction = ActorDirection.Right)
@@ -74,7 +74,7 @@ namespace RunawayDuffy
                 this.ActorRectTransform.localScale = new Vector3(-Mathf.Abs(this.ActorRectTransform.localScale.x), this.ActorRectTransform.localScale.y, this.ActorRectTransform.localScale.z);
             }
 
-            this.Move(destination, duration: 0.5f, ease: 2);
+            this.Move(destination, duration: 0.5f, timeScale: 2);
         }
 
         public void SlowWalk(ActorDirection direction = ActorDirection.Right)
@@ -93,7 +93,7 @@ namespace RunawayDuffy
                 this.ActorRectTransform.localScale = new Vector3(-Mathf.Abs(this.ActorRectTransform.localScale.x), this.ActorRectTransform.localScale.y, this.ActorRectTransform.localScale.z);
             }
 
-            this.Move(destination, duration: 1.5f, ease: 0.5f);
+            this.Move(destination, duration: 1.5f, timeScale: 0.5f);
         }
         #endregion
 

@@ -46,7 +46,7 @@ namespace RunawayDuffy
         public void Jump(Vector2 targetPosition)
         {
             Vector3 destination = new Vector3(targetPosition.x, targetPosition.y, 0);
-            this.Move(destination, duration: 0.5f, ease: 2);
+            this.Move(destination, duration: 0.5f, timeScale: 2);
         }
 
         public void Walk(ActorDirection direction = ActorDirection.Right)
@@ -65,7 +65,7 @@ namespace RunawayDuffy
                 this.ActorRectTransform.localScale = new Vector3(-Mathf.Abs(this.ActorRectTransform.localScale.x), this.ActorRectTransform.localScale.y, this.ActorRectTransform.localScale.z);
             }
 
-            this.Move(destination, duration: 0.5f, ease: 2);
+            this.Move(destination, duration: 0.5f, timeScale: 2);
         }
         #endregion
 
