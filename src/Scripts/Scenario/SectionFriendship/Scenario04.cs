@@ -63,7 +63,7 @@ namespace RunawayDuffy
             yield return new WaitForSeconds(0.5f);
             duffy.Idle();
             yield return new WaitForSeconds(0.5f);
-            PopUpSomething01(0, duffy.RightPopUpPosition, ActorDirection.Left, 1.2f);
+            PopUpSomething01((int)DuffyProp.Dog, duffy.RightPopUpPosition, ActorDirection.Left, 1.2f);
             duffy.Talk();
             yield return new WaitForSeconds(1.2f);
             duffy.Idle();
@@ -81,12 +81,12 @@ namespace RunawayDuffy
             duffy.Idle();
             dog.Idle();
             yield return new WaitForSeconds(0.5f);
-            PopUpSomething02(0, dog.LeftPopUpPosition, ActorDirection.Right, 2.2f);
+            PopUpSomething02((int)DogProp.Hive, dog.LeftPopUpPosition, ActorDirection.Right, 2.2f);
             dog.Talk();
             yield return new WaitForSeconds(2.2f);
             dog.Idle();
             yield return new WaitForSeconds(0.8f);
-            PopUpSomething01(1, duffy.LeftPopUpPosition, ActorDirection.Right, 2.3f);
+            PopUpSomething01((int)DuffyProp.Hive, duffy.LeftPopUpPosition, ActorDirection.Right, 2.3f);
             duffy.Think(2.3f);
             yield return new WaitForSeconds(2f);
             duffy.Idle();

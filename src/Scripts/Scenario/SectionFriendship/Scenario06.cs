@@ -109,12 +109,12 @@ namespace RunawayDuffy
             duffy.Idle();
             dog.Idle();
             yield return new WaitForSeconds(0.5f);
-            PopUpSomething01(0, dog.LeftPopUpPosition, ActorDirection.Right, 1f);
+            PopUpSomething01((int)DogProp.SunFlower, dog.LeftPopUpPosition, ActorDirection.Right, 1f);
             dog.Talk();
             yield return new WaitForSeconds(1f);
             dog.Idle();
             yield return new WaitForSeconds(0.8f);
-            PopUpSomething01(1, dog.LeftPopUpPosition, ActorDirection.Right, 1.2f);
+            PopUpSomething01((int)DogProp.BrokenSunFlower, dog.LeftPopUpPosition, ActorDirection.Right, 1.2f);
             dog.Talk();
             yield return new WaitForSeconds(1.2f);
             dog.Idle();
@@ -135,7 +135,7 @@ namespace RunawayDuffy
             yield return new WaitForSeconds(0.2f);
             BrokeSunFlower(1);
             yield return new WaitForSeconds(0.05f);
-            PopUpSomething02(0, squirrel.RightPopUpPosition, ActorDirection.Left, 2.3f);
+            PopUpSomething02((int)SquirrelProp.Sweat, squirrel.RightPopUpPosition, ActorDirection.Left, 2.3f);
             squirrel.Embarrass();
             duffy.Walk(ActorDirection.Right);
             yield return new WaitForSeconds(0.22f);
@@ -177,7 +177,7 @@ namespace RunawayDuffy
             duffy.Idle();
             dog.Walk(ActorDirection.Right);
             yield return new WaitForSeconds(0.5f);
-            PopUpSomething02(1, squirrel.LeftPopUpPosition, ActorDirection.Right, 0.8f);
+            PopUpSomething02((int)SquirrelProp.Annoyance, squirrel.LeftPopUpPosition, ActorDirection.Right, 0.8f);
             squirrel.GetAngry();
             yield return new WaitForSeconds(0.8f);
             squirrel.Idle();
@@ -248,12 +248,12 @@ namespace RunawayDuffy
             dog.Idle();
             duffy.Idle();
             yield return new WaitForSeconds(2f);
-            PopUpSomething01(2, dog.LeftPopUpPosition, ActorDirection.Right, 1.2f);
+            PopUpSomething01((int)DogProp.Pig, dog.LeftPopUpPosition, ActorDirection.Right, 1.2f);
             dog.Talk();
             yield return new WaitForSeconds(1.2f);
             dog.Idle();
             yield return new WaitForSeconds(0.8f);
-            PopUpSomething02(2, duffy.RightPopUpPosition, ActorDirection.Left, 2.3f);
+            PopUpSomething02((int)DuffyProp.Pig, duffy.RightPopUpPosition, ActorDirection.Left, 2.3f);
             duffy.Think(2.3f);
             yield return new WaitForSeconds(2f);
             duffy.Idle();
