@@ -205,7 +205,7 @@ namespace RunawayDuffy
             yield return new WaitForSeconds(1.5f);
             this.mother.Idle();
             yield return new WaitForSeconds(0.5f);
-            this.mother.DisAppearScaling();
+            this.mother.DisappearScaling();
             yield return new WaitForSeconds(1f);
             this.duffy.Idle();
             yield return new WaitForSeconds(0.5f);

@@ -88,7 +88,7 @@ namespace RunawayDuffy
             rectTransform.DOScale(size, 0.5f);
         }
 
-        public void DisAppearScaling() 
+        public void DisappearScaling() 
         {
             rectTransform.DOScale(0, 0.5f).OnComplete(() => gameObject.SetActive(false));
         }
