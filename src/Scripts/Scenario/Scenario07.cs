@@ -276,7 +276,6 @@ namespace RunawayDuffy
         private void LandPig()
         {
             Vector2 pigStartPosition = pig.GetComponent<RectTransform>().anchoredPosition;
-            Vector2 pigLandingPosition = this.pigLandingPosition;
             Vector3[] path =
                {new Vector3(pigStartPosition.x, pigStartPosition.y, 0),
                 new Vector3((pigStartPosition.x + pigLandingPosition.x) * 0.5f, pigStartPosition.y + 120, 0),
@@ -287,7 +286,6 @@ namespace RunawayDuffy
         private void LandDuffy() 
         {            
             Vector2 duffyStartPosition = duffy.GetComponent<RectTransform>().anchoredPosition;
-            Vector2 duffyLandingPosition = this.duffyLandingPosition;
             Vector3[] path =
                {new Vector3(duffyStartPosition.x, duffyStartPosition.y, 0),
                 new Vector3((duffyStartPosition.x + duffyLandingPosition.x) * 0.5f, duffyStartPosition.y + 120 , 0),
