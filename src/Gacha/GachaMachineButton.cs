@@ -94,7 +94,7 @@ namespace RunawayDuffy
             switch (machineType)
             {
                 case GachaMachineType.Default:
-                    if (LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock(1))
+                    if (LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock((int)CostumeCategory.Clever))
                     {
                         Singleton<PlayService>.Instance.UnlockAchievement(GACHA_START_ACHIEVEMENT_ID);
                         return GetComponent<GachaDefaultProcessor>().GetItem();

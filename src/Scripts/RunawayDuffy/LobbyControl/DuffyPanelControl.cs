@@ -41,7 +41,7 @@ namespace RunawayDuffy
 
             if (hitCount >= ACHIEVEMENTDUFFYHIT)
             {
-                if (!LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock(70))
+                if (!LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock((int)CostumeCategory.Bruised))
                     AchievementControl.CheckAchievement(AchievementControl.AchievementName.Bruised);
             }
         }
