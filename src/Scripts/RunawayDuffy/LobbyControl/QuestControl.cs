@@ -77,10 +77,10 @@ namespace RunawayDuffy
             randomNumberList.Clear();
             while (true)
             {
-                int limit = UnityEngine.Random.Range(1, ForestStageLoader.LENGTH + 1);
-                if (!randomNumberList.Contains(limit))
+                int stage = UnityEngine.Random.Range(1, ForestStageLoader.LENGTH + 1);
+                if (!randomNumberList.Contains(stage))
                 {
-                    randomNumberList.Add(limit);
+                    randomNumberList.Add(stage);
                 }
                 if (randomNumberList.Count == MAXQUEST)
                 {
