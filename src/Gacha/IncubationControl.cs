@@ -185,7 +185,7 @@ namespace RunawayDuffy
         {
             for (int i = 0; i < number; ++i)
             {
-                GameObject cloneStar = Instantiate(flyingStar, costumeStar.transform.position, Quaternion.identity) as GameObject;
+                GameObject cloneStar = Instantiate(flyingStar, costumeStar.transform.position, Quaternion.identity);
                 cloneStar.transform.SetParent(transform);
                 cloneStar.transform.transform.localScale = Vector3.one;
                 cloneStar.transform.DOLocalMove(starPanel.transform.localPosition, 0.333f).SetEase(Ease.InQuad);

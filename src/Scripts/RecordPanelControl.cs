@@ -158,7 +158,7 @@ namespace RunawayDuffy
 		{
 			for(int i = 0; i < Star; ++i)
 			{
-				GameObject cloneStar = Instantiate(flyingStar, starSourceTransform.position, Quaternion.identity) as GameObject;
+				GameObject cloneStar = Instantiate(flyingStar, starSourceTransform.position, Quaternion.identity);
 				cloneStar.transform.SetParent(transform.parent);
 				cloneStar.transform.transform.localScale = Vector3.one;
 				cloneStar.transform.DOLocalMove(starTargetTransform.localPosition, 0.333f).SetEase(Ease.InQuad).OnComplete(() =>

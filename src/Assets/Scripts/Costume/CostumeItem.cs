@@ -167,7 +167,7 @@ namespace RunawayDuffy
 
         IEnumerator PopJumpEffect()
         {
-            GameObject jumpEffect = Instantiate(costumeAsset.JumpEffect) as GameObject;
+            GameObject jumpEffect = Instantiate(costumeAsset.JumpEffect);
             jumpEffect.GetComponent<ParticleSystem>().Play();
             yield return new WaitForSeconds(1.0f);
             Destroy(jumpEffect);

@@ -78,10 +78,10 @@ namespace RunawayDuffy
                     break;
             }
 
-            GameObject goHitEffect = Instantiate(hitEffect, pos, Quaternion.identity) as GameObject;
+            GameObject goHitEffect = Instantiate(hitEffect, pos, Quaternion.identity);
             goHitEffect.transform.SetParent(effectCamera.transform);
 
-            GameObject goComboText = Instantiate(comboText, Vector3.zero, Quaternion.identity) as GameObject;
+            GameObject goComboText = Instantiate(comboText, Vector3.zero, Quaternion.identity);
             goComboText.transform.SetParent(transform);
             goComboText.transform.localPosition = Vector3.zero;
             goComboText.GetComponent<Text>().text = combo + " Hit";
@@ -116,13 +116,13 @@ namespace RunawayDuffy
 
                 if (coinProb <= 0.005f)
                 {
-                    goCoinEffect = Instantiate(manyCoinEffect, pos, Quaternion.Euler(-90, 0, 0)) as GameObject;
+                    goCoinEffect = Instantiate(manyCoinEffect, pos, Quaternion.Euler(-90, 0, 0));
                     LocalFileSystem<FileSystem, GameData>.FileData.Coin += 10;
                 }
 
                 else
                 {
-                    goCoinEffect = Instantiate(coinEffect, pos, Quaternion.Euler(-90, 0, 0)) as GameObject;
+                    goCoinEffect = Instantiate(coinEffect, pos, Quaternion.Euler(-90, 0, 0));
                     LocalFileSystem<FileSystem, GameData>.FileData.Coin++;
                 }
                 goCoinEffect.transform.SetParent(effectCamera.transform);
