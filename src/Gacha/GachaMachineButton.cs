@@ -74,7 +74,7 @@ namespace RunawayDuffy
             });
         }
 
-        private int GetCachaCost(GachaMachineType machineType)
+        private int GetGachaCost(GachaMachineType machineType)
         {
             switch (machineType)
             {
@@ -94,7 +94,7 @@ namespace RunawayDuffy
             switch (machineType)
             {
                 case GachaMachineType.Default:
-                    if (LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock(1))
+                    if (LocalFileSystem<FileSystem, GameData>.FileData.Costumes.GetUnlock((int)CostumeCategory.Clever))
                     {
                         Singleton<PlayService>.Instance.UnlockAchievement(GACHA_START_ACHIEVEMENT_ID);
                         return GetComponent<GachaDefaultProcessor>().GetItem();
@@ -111,7 +111,7 @@ namespace RunawayDuffy
 
         private void Start()
         {
-            numberOfCoin.text = GetCachaCost(gachaMachineType).ToString();
+            numberOfCoin.text = GetGachaCost(gachaMachineType).ToString();
             if (GachaProcessor.IsEnoughCoin(gachaMachineType))
             {
                 machineSkeletonGraphic.material = activeMaterial;
