@@ -187,7 +187,7 @@ namespace RunawayDuffy
             {
                 GameObject cloneStar = Instantiate(flyingStar, costumeStar.transform.position, Quaternion.identity);
                 cloneStar.transform.SetParent(transform);
-                cloneStar.transform.transform.localScale = Vector3.one;
+                cloneStar.transform.localScale = Vector3.one;
                 cloneStar.transform.DOLocalMove(starPanel.transform.localPosition, 0.333f).SetEase(Ease.InQuad);
                 FXPlayer.Instance.Source = FXCategory.StarCarve;
                 yield return new WaitForSeconds(OneStarCountingDuration);

@@ -160,7 +160,7 @@ namespace RunawayDuffy
 			{
 				GameObject cloneStar = Instantiate(flyingStar, starSourceTransform.position, Quaternion.identity);
 				cloneStar.transform.SetParent(transform.parent);
-				cloneStar.transform.transform.localScale = Vector3.one;
+				cloneStar.transform.localScale = Vector3.one;
 				cloneStar.transform.DOLocalMove(starTargetTransform.localPosition, 0.333f).SetEase(Ease.InQuad).OnComplete(() =>
 					{
 						++OldStar;

@@ -178,7 +178,7 @@ namespace RunawayDuffy
 			{
 				GameObject cloneStar = Instantiate(flyingStar, rankTransform[i].position, Quaternion.identity);
 				cloneStar.transform.SetParent(this.transform.parent);
-				cloneStar.transform.transform.localScale = Vector3.one;
+				cloneStar.transform.localScale = Vector3.one;
 
 				cloneStar.transform.DOLocalMove(starTargetTransform.localPosition, 0.333f)
 					   .SetEase(Ease.InQuad).OnComplete(() =>
